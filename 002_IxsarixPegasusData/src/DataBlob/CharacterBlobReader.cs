@@ -1,0 +1,253 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Ixsarix.Pegasus.Data.DataBlob.Dtos;
+using uneX.Hurricane.Extensions;
+
+namespace Ixsarix.Pegasus.Data.DataBlob
+{
+    using Data.DataBlob.Exceptions;
+
+    public class CharacterBlobReader : ICharacterBlobReader
+    {
+        public int CharacterBlobVersion = 250;
+        public int MinimalCharacterBlobVersion = 17;
+
+        public CharacterBlobInformation Read(byte[] data, bool throwExOnIllegalVersion = true)
+        {
+            var characterInformation = new CharacterBlobInformation();
+            var blob = ReadChunks(data);
+            var blobChunks = blob.Chunks;
+            foreach (var blobChunk in blobChunks)
+            {
+                switch (blobChunk.Type)
+                {
+                    // Header
+                    case 1: 
+                    {
+                        characterInformation.Header.Read(blobChunk);
+                        if (characterInformation.Header.Version > CharacterBlobVersion && throwExOnIllegalVersion)
+                        {
+                            throw new CharacterDataVersionException($"Wrong character data version found '{characterInformation.Header.Version}' expected was '{CharacterBlobVersion}' or above!") {Version = characterInformation.Header.Version, ExpectedVersion = CharacterBlobVersion };
+                        }
+                        if (characterInformation.Header.MinimalVersion < MinimalCharacterBlobVersion && throwExOnIllegalVersion)
+                        {
+                            throw new CharacterDataVersionException($"Wrong character data version found '{characterInformation.Header.MinimalVersion}' expected was '{MinimalCharacterBlobVersion}' or above!") { Version = characterInformation.Header.MinimalVersion, ExpectedVersion = MinimalCharacterBlobVersion };
+                        }
+
+                        break;
+                    }
+                    // Energy
+                    case 2:
+                        characterInformation.Energies.Read(blobChunk);
+                        break;
+                    // Normal Skills
+                    case 3:
+                        characterInformation.Skills.Read(blobChunk);
+                        break;
+                    // Special Skills
+                    case 4:
+                        characterInformation.SubSkills.Read(blobChunk);
+                        break;
+                    // Inventory
+                    case 5:
+                        if (characterInformation.Header.Version > 251)
+                        {
+                            characterInformation.Inventory.Items = new Item[0];
+                            characterInformation.Inventory.ItemCount = 0;
+                        }
+                        else
+                        {
+                            characterInformation.Inventory.Read(blobChunk);
+                        }
+                        break;
+                    // Actor Slots
+                    case 6:
+                        if (characterInformation.Header.Version > 251)
+                        {
+                            characterInformation.Slots.Slots = new Slot[0];
+                            characterInformation.Slots.SlotCount = 0;
+                        }
+                        else
+                        {
+                            characterInformation.Slots.Read(blobChunk);
+                        }
+
+                        break;
+                    // Build
+                    case 7:
+                        characterInformation.Build.Read(blobChunk);
+                        break;
+                    // Misc
+                    case 8:
+                        characterInformation.Misc.Read(blobChunk);
+                        break;
+                    // Faction
+                    case 9:
+                        characterInformation.Faction.Read(blobChunk);
+                        break;
+                    // TempEffects
+                    case 10:
+                        characterInformation.TempEffects.Read(blobChunk);
+                        break;
+                    // Missions
+                    case 11:
+                        characterInformation.Missions.Read(blobChunk);
+                        break;
+                    // Go Guardian
+                    case 12:
+                        if (characterInformation.Header.Version > 251)
+                        {
+                            characterInformation.GoGuardian.Slots = new Slot[0];
+                            characterInformation.GoGuardian.SlotCount = 0;
+                        }
+                        else
+                        {
+                            characterInformation.GoGuardian.Read(blobChunk);
+                        }
+                        break;
+                    // End
+                    case 13:
+                        characterInformation.EndCheck.Read(blobChunk);
+                        var b = characterInformation.EndCheck.Write().Data;
+                        var n = blobChunk.Data.ToArray();
+                        var equal = n.IsEqual(b);
+                        break;
+                    // Reserved
+                    case 254:
+                        break;
+
+                    case 255:
+                        break;
+                }
+            }
+            return characterInformation;
+        }
+
+        public byte[] Write(CharacterBlobInformation characterInformation)
+        {
+            var data = new byte[] { 255, 253, 3, 0 };             
+
+            // Header
+            data = AttachChunk(data, characterInformation.Header.Write());
+            // Energy
+            data = AttachChunk(data, characterInformation.Energies.Write());
+            // Normal Skills
+            data = AttachChunk(data, characterInformation.Skills.Write());
+            // Special Skills
+            data = AttachChunk(data, characterInformation.SubSkills.Write());
+            // Inventory
+            data = AttachChunk(data, characterInformation.Inventory.Write());
+            // Actor Slots
+            data = AttachChunk(data, characterInformation.Slots.Write());
+            // Build
+            data = AttachChunk(data, characterInformation.Build.Write());
+            // Go Guardian
+            data = AttachChunk(data, characterInformation.GoGuardian.Write());
+            // Misc
+            data = AttachChunk(data, characterInformation.Misc.Write());
+            // Faction
+            data = AttachChunk(data, characterInformation.Faction.Write());
+            // TempEffects
+            data = AttachChunk(data, characterInformation.TempEffects.Write());
+            // Missions
+            data = AttachChunk(data, characterInformation.Missions.Write());
+            // End
+            data = AttachChunk(data, characterInformation.EndCheck.Write());
+
+            var length = data.Length - 0x4;
+
+            var lengthBytes = BitConverter.GetBytes(length);
+
+            data[0] = lengthBytes[0];
+            data[1] = lengthBytes[1];
+            data[2] = lengthBytes[2];
+            data[3] = lengthBytes[3];
+            
+            return data;
+        }
+
+        public byte[] Patch(byte[] data, ICharacterChunkDto characterChunkDto)
+        {
+            var newData  = new byte[0];
+
+            var blob = ReadChunks(data);
+            newData = newData.AppendBytes(BitConverter.GetBytes(blob.Size));
+
+            foreach (var characterChunk in blob.Chunks)
+            {
+                if (characterChunk.Type == characterChunkDto.ChunkType)
+                {
+                    // If we found our position, rewrite Data using writing implementation
+                    newData = AttachChunk(newData, characterChunkDto.Write());
+                }
+                else
+                {
+                    // Otherwise, write data of characterBlob as is
+                    newData = AttachChunk(newData, characterChunk);
+                }
+            }
+
+            var length = newData.Length - 0x4;
+
+            var lengthBytes = BitConverter.GetBytes(length);
+
+            newData[0] = lengthBytes[0];
+            newData[1] = lengthBytes[1];
+            newData[2] = lengthBytes[2];
+            newData[3] = lengthBytes[3];
+
+            return newData;
+        }
+
+        private byte[] AttachChunk(byte[] data, CharacterChunk chunk)
+        {
+            data = data.AppendByte(chunk.Type);
+            data = data.AppendBytes(BitConverter.GetBytes((ushort) chunk.Data.Length));
+            data = data.AppendBytes(chunk.Data);
+            return data;
+        }
+
+        public static CharacterBlob ReadChunks(byte[] data)
+        {
+            var tmpData = new byte[data.Length];
+            Array.Copy(data, 0, tmpData, 0, tmpData.Length);
+
+            var characterBlob = new CharacterBlob
+            {
+                Size = BitConverter.ToInt32(tmpData, 0)
+            };
+
+            tmpData = tmpData.Skip(4).ToArray(); // Skip first 4 bytes --> length of session data
+            while (tmpData.Length >= 3)
+            {
+                var chunkType = tmpData[0];
+                var chunkSize = (ushort)(tmpData[1] | tmpData[2] << 8);
+                tmpData = tmpData.Skip(3).ToArray();
+                var chunkData = tmpData.Take(chunkSize).ToArray();
+                tmpData = tmpData.Skip(chunkSize).ToArray();
+
+                var currentChunk = new CharacterChunk
+                {
+                    Type = chunkType,
+                    Size = chunkSize,
+                    Data = chunkData
+                };
+                characterBlob.Chunks.Add(currentChunk);
+            }
+
+            return characterBlob;
+        }
+    }
+
+    public class CharacterBlob
+    {
+        public List<CharacterChunk> Chunks { get; set; }
+        public int Size { get; set; }
+
+        public CharacterBlob()
+        {
+            Chunks = new List<CharacterChunk>();
+        }
+    }
+}

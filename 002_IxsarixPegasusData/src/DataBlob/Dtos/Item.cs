@@ -1,0 +1,813 @@
+using System;
+using System.Collections.Generic;
+using System.Text;
+using uneX.Hurricane.Extensions;
+
+namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
+{
+    /// <summary>
+    /// One inventory item. ClassFlags bits select which optional sections follow the three-byte
+    /// header on disk.
+    /// </summary>
+    public class Item
+    {
+        public byte Column { get; set; }
+        public byte Row { get; set; }
+        public ushort Type { get; set; }
+        public byte ClassFlags { get; set; }
+        public byte AdditionalFlags { get; set; }
+        public byte[] Qualifiers { get; set; }
+        public byte QualifierCount { get; set; }
+        public byte GfxModFlags { get; set; }
+        public ushort[] Mods { get; set; }
+        public byte ModCount { get; set; }
+        public byte Slots { get; set; }
+        public byte Color { get; set; }
+        public Int32 StackSize { get; set; }
+        /// <summary>
+        /// Bit 0x08 marks the presence of the inventory-data section.
+        /// </summary>
+        public bool IsInventoryItem { get { return (ClassFlags & 8) != 0; } }
+        public ushort SpecialDataSize { get; set; }
+        public ushort InventoryDataSize { get; set; }
+        public String Text { get; set; }
+        public byte Load { get; set; }
+        public ushort ItemSize { get; set; }
+        public Int32 DescriptionBufferSize { get; set; }
+
+        public ItemSpecialDataBase[] SpecialData { get; set; }
+
+        /// <summary>
+        /// Decodes a sub-chunk of type, class flags, then sections in the fixed order 0x80, 0x01,
+        /// 0x02, 0x10, 0x40, 0x20, 0x08, 0x04. A ClassFlags bit is set only for sections actually
+        /// present. bufsize tracks the bytes remaining after the header.
+        /// </summary>
+        public void ReadSubChunk(byte[] subChunk, int itemSize)
+        {
+            // Sub-chunks of six bytes or fewer are ignored and leave every field untouched.
+            if (subChunk.Length - 3 <= 3)
+            {
+                return;
+            }
+
+            int a = 0;
+            this.Type = BitConverter.ToUInt16(subChunk, a);
+            a += 2;
+            var cflags = subChunk[a];
+            a += 1;
+            this.DescriptionBufferSize = subChunk.Length - 3;
+            int bufsize = this.DescriptionBufferSize;
+            if (this.DescriptionBufferSize == 0)
+            {
+                this.ClassFlags = 0;
+                return;
+            }
+            if ((cflags & 0x80) != 0)
+            {
+                if(bufsize > 0)
+                {
+                    this.AdditionalFlags = subChunk[a];
+                    --bufsize;
+                    ++a;
+                    this.ClassFlags |= 0x80;
+                }
+            }
+            // Unlike the other sections, this one does not decrement bufsize.
+            if ((cflags & 0x01) != 0)
+            {
+                if (bufsize > 0)
+                {
+                    this.Load = subChunk[a];
+                    ++a;
+                    this.ClassFlags |= 0x01;
+                }
+            }
+            if ((cflags & 0x02) != 0)
+            {
+                if (bufsize > 0)
+                {
+                    this.QualifierCount = subChunk[a];
+                    --bufsize;
+                    ++a;
+                    // Qualifiers are taken only when there are at most eight and they fit.
+                    // Otherwise the count is kept, Qualifiers stays null, and bit 0x02 is still
+                    // set.
+                    if (this.QualifierCount <= 8 && bufsize >= this.QualifierCount && a + this.QualifierCount <= subChunk.Length)
+                    {
+                        this.Qualifiers = new byte[this.QualifierCount];
+                        for (int i = 0; i < this.QualifierCount; ++i)
+                        {
+                            this.Qualifiers[i] = subChunk[a];
+                            --bufsize;
+                            ++a;
+                        }
+                    }
+                    this.ClassFlags |= 0x02;
+                }
+            }
+            if ((cflags & 0x10) != 0)
+            {
+                if (bufsize > 0 && a < subChunk.Length)
+                {
+                    this.GfxModFlags = subChunk[a];
+                    --bufsize;
+                    ++a;
+                    this.ClassFlags |= 0x10;
+                }
+            }
+            if ((cflags & 0x40) != 0)
+            {
+                if (bufsize > 0)
+                {
+                    if (bufsize >= 2 && a + 2 <= subChunk.Length)
+                    {
+                        this.ModCount = subChunk[a];
+                        ++a;
+                        --bufsize;
+                        this.Slots = subChunk[a];
+                        ++a;
+                        --bufsize;
+                        // Mods are read only if Slots ushorts fit, and bit 0x40 is set only in
+                        // that case.
+                        if (bufsize >= 2 + this.Slots && a + this.Slots * 2 <= subChunk.Length)
+                        {
+                            this.Mods = new ushort[this.Slots];
+                            for (int i = 0; i < this.Slots; ++i)
+                            {
+                                this.Mods[i] = BitConverter.ToUInt16(subChunk, a);
+                                a += 2;
+                                bufsize -= 2;
+                            }
+                            this.ClassFlags |= 0x40;
+                        }
+                    }
+                }
+            }
+            if ((cflags & 0x20) != 0)
+            {
+                // The special-data block is a ushort total followed by entries of type byte, size
+                // byte and payload. The loop ends on a zero type, a zero size, or too few bytes.
+                if (bufsize > 0 && a + 2 <= subChunk.Length)
+                {
+                    var specialData = new List<ItemSpecialDataBase>();
+                    this.SpecialDataSize = BitConverter.ToUInt16(subChunk, a);
+                    bufsize -= 2;
+                    a += 2;
+                    var dataType = subChunk.Length <= a ? (byte)0 : subChunk[a];
+                    if(dataType != 0 && subChunk.Length > a + 1)
+                    {
+                        var dataSize = subChunk[a + 1];
+                        while (subChunk.Length > a + 2 && this.SpecialDataSize > 0 && dataSize > 0)
+                        {
+                            dataType = subChunk[a];
+                            ++a;
+                            --bufsize;
+                            if (subChunk.Length <= a)
+                            {
+                                break;
+                            }
+                            dataSize = subChunk[a];
+                            ++a;
+                            --bufsize;
+                            // A two-byte margin is required past the size byte before any payload
+                            // is read.
+                            if (dataSize < 1 || subChunk.Length <= a + 2)
+                            {
+                                break;
+                            }
+                            // Skips entries whose fixed payload from SpecialDataLength would
+                            // overrun the buffer. Types returning 0 are not checked here.
+                            if (subChunk.Length < a + SpecialDataLength(dataType))
+                            {
+                                break;
+                            }
+                            switch (dataType)
+                            {
+                                case 1:
+                                    var wp = new ItemSpecialWeaponData()
+                                    {
+                                        Type = dataType,
+                                        StructSize = dataSize,
+                                        AmmoType = subChunk[a],
+                                    };
+                                    ++a;
+                                    --bufsize;
+                                    wp.AmmoAvailFlags = subChunk[a];
+                                    ++a;
+                                    --bufsize;
+                                    specialData.Add(wp);
+                                    break;
+                                case 2:
+                                    var appKeyData = new ItemSpecialAppKeyData();
+                                    appKeyData.Type = dataType;
+                                    appKeyData.StructSize = dataSize;
+                                    appKeyData.AppartementIdentifier = BitConverter.ToInt32(subChunk, a);
+                                    a += 4;
+                                    bufsize -= 4;
+                                    specialData.Add(appKeyData);
+                                    break;
+                                case 3:
+                                    var questData = new ItemSpecialQuestData();
+                                    questData.Type = dataType;
+                                    questData.StructSize = dataSize;
+                                    questData.MissionIdentifier = BitConverter.ToInt32(subChunk, a);
+                                    a += 4;
+                                    bufsize -= 4;
+                                    questData.QuestItemIdentifier = BitConverter.ToUInt16(subChunk, a);
+                                    a += 2;
+                                    bufsize -= 2;
+                                    specialData.Add(questData);
+                                    break;
+                                case 4:
+                                    var clanKeyData = new ItemSpecialClanKeyData();
+                                    clanKeyData.Type = dataType;
+                                    clanKeyData.StructSize = dataSize;
+                                    clanKeyData.ClanIdentifier = BitConverter.ToInt32(subChunk, a);
+                                    a += 4;
+                                    bufsize -= 4;
+                                    // Reads a ushort but advances four bytes, matching the
+                                    // eight-byte length given for type 4.
+                                    clanKeyData.AppartementIdentifier = BitConverter.ToUInt16(subChunk, a);
+                                    a += 4;
+                                    bufsize -= 4;
+                                    specialData.Add(clanKeyData);
+                                    break;
+                                case 5:
+                                    var bluePrintData = new ItemSpecialBluePrintData();
+                                    bluePrintData.Type = dataType;
+                                    bluePrintData.StructSize = dataSize;
+                                    bluePrintData.ItemIdentifier = BitConverter.ToInt32(subChunk, a);
+                                    a += 4;
+                                    bufsize -= 4;
+                                    // The reserved ushort is optional, but the cursor advances by
+                                    // two either way.
+                                    if (a + 2 < subChunk.Length)
+                                    {
+                                        bluePrintData.Reserved = BitConverter.ToUInt16(subChunk, a);
+                                    }
+                                    a += 2;
+                                    bufsize -= 2;
+                                    specialData.Add(bluePrintData);
+                                    break;
+                                case 6:
+                                    var creditCardData = new ItemSpecialCreditCardData();
+                                    creditCardData.Type = dataType;
+                                    creditCardData.StructSize = dataSize;
+                                    creditCardData.Money = BitConverter.ToInt32(subChunk, a);
+                                    a += 4;
+                                    bufsize -= 4;
+                                    creditCardData.OwnerCharIdentifier = BitConverter.ToInt32(subChunk, a);
+                                    a += 4;
+                                    bufsize -= 4;
+                                    specialData.Add(creditCardData);
+                                    break;
+                                case 7:
+                                    var subClanData = new ItemSpecialSubClanKeyData();
+                                    subClanData.Type = dataType;
+                                    subClanData.StructSize = dataSize;
+                                    subClanData.ClanIdentifier = BitConverter.ToInt32(subChunk, a);
+                                    a += 4;
+                                    bufsize -= 4;
+                                    subClanData.AppartementIdentifier = BitConverter.ToInt32(subChunk, a);
+                                    a += 4;
+                                    bufsize -= 4;
+                                    specialData.Add(subClanData);
+                                    break;
+                                case 8:
+                                    var vehicleKeyData = new ItemSpecialVehicleKeyData();
+                                    vehicleKeyData.Type = dataType;
+                                    vehicleKeyData.StructSize = dataSize;
+                                    vehicleKeyData.VehicleIdentifier = BitConverter.ToInt32(subChunk, a);
+                                    a += 4;
+                                    bufsize -= 4;
+                                    vehicleKeyData.OwnerCharIdentifier = BitConverter.ToInt32(subChunk, a);
+                                    a += 4;
+                                    bufsize -= 4;
+                                    specialData.Add(vehicleKeyData);
+                                    break;
+                                case 9:
+                                    var itemFractionData = new ItemSpecialItemFractionData();
+                                    itemFractionData.Type = dataType;
+                                    itemFractionData.StructSize = dataSize;
+                                    itemFractionData.ItemIdentifier = BitConverter.ToUInt16(subChunk, a);
+                                    a += 2;
+                                    bufsize -= 2;
+                                    itemFractionData.PartIdentifier = subChunk[a];
+                                    ++a;
+                                    --bufsize;
+                                    specialData.Add(itemFractionData);
+                                    break;
+                                case 10:
+                                    var constructorData = new ItemSpecialConstructorData();
+                                    constructorData.Type = dataType;
+                                    constructorData.StructSize = dataSize;
+                                    constructorData.CharacterIdentifier = BitConverter.ToInt32(subChunk, a);
+                                    a += 4;
+                                    bufsize -= 4;
+                                    specialData.Add(constructorData);
+                                    break;
+                                case 11:
+                                    var dogTagData = new ItemSpecialDogTagData();
+                                    dogTagData.Type = dataType;
+                                    dogTagData.StructSize = dataSize;
+                                    dogTagData.CharacterIdentifier = BitConverter.ToInt32(subChunk, a);
+                                    a += 4;
+                                    bufsize -= 4;
+                                    dogTagData.FactionIdentifier = subChunk[a];
+                                    ++a;
+                                    --bufsize;
+                                    dogTagData.CombatLevel = subChunk[a];
+                                    ++a;
+                                    --bufsize;
+                                    dogTagData.SkillLevel = subChunk[a];
+                                    ++a;
+                                    --bufsize;
+                                    specialData.Add(dogTagData);
+                                    break;
+                                case 12:
+                                    var taggedData = new ItemSpecialTaggedItemData();
+                                    taggedData.Type = dataType;
+                                    taggedData.StructSize = dataSize;
+                                    taggedData.TagIdentifier = BitConverter.ToUInt16(subChunk, a);
+                                    a += 2;
+                                    bufsize -= 2;
+                                    // The name takes the remaining bytes, capped at 32.
+                                    if (bufsize < 32)
+                                    {
+                                        taggedData.Name = Encoding.ASCII.GetString(subChunk, a, Math.Max(0, Math.Min(bufsize, subChunk.Length - a)));
+                                        a += bufsize;
+                                        bufsize = 0;
+                                    }
+                                    else
+                                    {
+                                        taggedData.Name = Encoding.ASCII.GetString(subChunk, a, Math.Max(0, Math.Min(32, subChunk.Length - a)));
+                                        a += 32;
+                                        bufsize -= 32;
+                                    }
+                                    specialData.Add(taggedData);
+                                    break;
+                                case 13:
+                                    var inscriptionData = new ItemSpecialInscriptionData();
+                                    inscriptionData.Type = dataType;
+                                    inscriptionData.StructSize = dataSize;
+                                    inscriptionData.InscriptionIdentifier = BitConverter.ToInt32(subChunk, a);
+                                    a += 4;
+                                    bufsize -= 4;
+                                    specialData.Add(inscriptionData);
+                                    break;
+                                case 14:
+                                    var trackedData = new ItemSpecialTrackedData();
+                                    trackedData.Type = dataType;
+                                    trackedData.StructSize = dataSize;
+                                    var identifierData = new List<uint>();
+                                    identifierData.Add(BitConverter.ToUInt32(subChunk, a));
+                                    a += 4;
+                                    bufsize -= 4;
+                                    identifierData.Add(BitConverter.ToUInt32(subChunk, a));
+                                    a += 4;
+                                    bufsize -= 4;
+                                    identifierData.Add(BitConverter.ToUInt32(subChunk, a));
+                                    a += 4;
+                                    bufsize -= 4;
+                                    trackedData.UniqueIdentifierData = identifierData.ToArray();
+                                    specialData.Add(trackedData);
+                                    break;
+                                case 15:
+                                    var guidData = new ItemSpecialGuidData();
+                                    guidData.Type = dataType;
+                                    guidData.StructSize = dataSize;
+                                    // The sixteen payload bytes are skipped without being stored.
+                                    a += 16;
+                                    bufsize -= 16;
+                                    specialData.Add(guidData);
+                                    break;
+                                case 16:
+                                    var originData = new ItemSpecialOriginData();
+                                    originData.Type = dataType;
+                                    originData.StructSize = dataSize;
+                                    originData.CreatedBy = subChunk[a];
+                                    ++a;
+                                    --bufsize;
+                                    originData.CreatorId = BitConverter.ToUInt32(subChunk, a);
+                                    a += 4;
+                                    bufsize -= 4;
+                                    specialData.Add(originData);
+                                    break;
+                                // Unknown types consume no payload, so the next loop pass reads
+                                // their payload bytes as a new header.
+                                default:
+                                    break;
+                            };
+                        }
+                        this.SpecialData = specialData.ToArray();
+                    }
+                    this.ClassFlags |= 0x20;
+                }
+            }
+            if ((cflags & 0x08) != 0)
+            {
+                // Walks the inventory entries only to step past them. Each entry is a size byte
+                // plus that many bytes, 2 up to itemSize. An invalid entry clears bit 0x08 before
+                // the unconditional set that follows.
+                if (bufsize > 2 && a + 2 <= subChunk.Length)
+                {
+                    this.InventoryDataSize = BitConverter.ToUInt16(subChunk, a);
+                    bufsize -= 2;
+                    a += 2;
+                    if (this.InventoryDataSize <= itemSize)
+                    {
+                        ushort remaining = this.InventoryDataSize;
+                        while (remaining > 0 && a < subChunk.Length)
+                        {
+                            byte entrySize = subChunk[a];
+                            ++a;
+                            --bufsize;
+                            --remaining;
+                            // Example: with remaining 10 after the size byte, an entry of size 4
+                            // leaves 6.
+                            if (entrySize <= remaining && entrySize >= 2 && entrySize <= itemSize)
+                            {
+                                a += entrySize;
+                                bufsize -= entrySize;
+                                remaining -= (byte)entrySize;
+                            }
+                            else
+                            {
+                                var classFlag = (int)this.ClassFlags;
+                                classFlag &= -9;
+                                this.ClassFlags = (byte)classFlag;
+                                break;
+                            }
+                        }
+                    }
+                    this.ClassFlags |= 0x08;
+                }
+            }
+            if ((cflags & 0x04) != 0)
+            {
+                if (bufsize > 4 && a + 4 <= subChunk.Length)
+                {
+                    this.StackSize = BitConverter.ToInt32(subChunk, a);
+                    bufsize -= 4;
+                    a += 4;
+                    this.ClassFlags |= 0x04;
+                    // Stacks outside 2..65535 are read but keep bit 0x04 cleared.
+                    if (this.StackSize < 2 || this.StackSize > 65535)
+                    {
+                        var classFlag = (int)this.ClassFlags;
+                        classFlag &= -5;
+                        this.ClassFlags = (byte)classFlag;
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Minimum payload bytes per special-data type, used by the bounds check. It returns 0 for
+        /// type 15 and for unknown types.
+        /// </summary>
+        private static int SpecialDataLength(byte dataType)
+        {
+            switch (dataType)
+            {
+                case 1: return 2;
+                case 2: return 4;
+                case 3: return 6;
+                case 4: return 8;
+                case 5: return 4;
+                case 6: return 8;
+                case 7: return 8;
+                case 8: return 8;
+                case 9: return 3;
+                case 10: return 4;
+                case 11: return 7;
+                case 12: return 2;
+                case 13: return 4;
+                case 14: return 12;
+                case 16: return 5;
+                default: return 0;
+            }
+        }
+
+        /// <summary>
+        /// Serialises the sections in the same order ReadSubChunk parses them, driven by
+        /// ClassFlags. The flags byte may be patched afterwards once the stack rule is known.
+        /// </summary>
+        public byte[] WriteSubChunk()
+        {
+            byte[] buffer = new byte[0];
+
+            int ofs = 0;
+            buffer = buffer.AppendBytes(BitConverter.GetBytes(this.Type));
+            ofs += 2;
+
+            buffer = buffer.AppendByte(this.ClassFlags);
+            int classFlagsOfs = ofs;
+            ++ofs;
+
+            if ((this.ClassFlags & 0x80) != 0)
+            {
+                buffer = buffer.AppendByte(this.AdditionalFlags);
+                ++ofs;
+            }
+            if ((this.ClassFlags & 0x01) != 0)
+            {
+                buffer = buffer.AppendByte(this.Load);
+                ++ofs;
+            }
+            if ((this.ClassFlags & 0x02) != 0)
+            {
+                buffer = buffer.AppendByte(this.QualifierCount);
+                ++ofs;
+                for (int i = 0; i < this.QualifierCount; i++)
+                {
+                    buffer = buffer.AppendByte(this.Qualifiers[i]);
+                    ++ofs;
+                }
+            }
+            if ((this.ClassFlags & 0x10) != 0)
+            {
+                buffer = buffer.AppendByte(this.GfxModFlags);
+                ++ofs;
+            }
+            if ((this.ClassFlags & 0x40) != 0)
+            {
+                var modCount = this.ModCount;
+                buffer = buffer.AppendByte(modCount);
+                ++ofs;
+                buffer = buffer.AppendByte(this.Slots);
+                ++ofs;
+                // The mod area is reserved first, then filled in place through ofs.
+                buffer = buffer.AppendBytes(new byte[this.Slots * 2]);
+                for (int j = 0; j < this.Slots; j++)
+                {
+                    var buf = BitConverter.GetBytes(this.Mods[j]);
+                    buffer[ofs] = buf[0];
+                    buffer[ofs + 1] = buf[1];
+                    ofs += 2;
+                }
+            }
+            if ((this.ClassFlags & 0x20) != 0)
+            {
+                buffer = buffer.AppendBytes(BitConverter.GetBytes(this.SpecialDataSize));
+                // Placeholder for the special-data total, patched after the payload is built.
+                int specialDataBufferOfs = ofs;
+                ofs += 2;
+
+                var chunkPayload = new byte[0];
+                int index = 0;
+                if(this.SpecialData != null)
+                {
+                    foreach (var specialItem in this.SpecialData)
+                    {
+                        chunkPayload = chunkPayload.AppendByte(specialItem.Type);
+                        ++index;
+                        int structSizeOfs = index;
+                        chunkPayload = chunkPayload.AppendByte(specialItem.StructSize);
+                        ++index;
+                        byte structSize = 0;
+                        switch (specialItem.Type)
+                        {
+                            //WEAPON
+                            case 1:
+                                var weaponItem = (ItemSpecialWeaponData)specialItem;
+                                chunkPayload = chunkPayload.AppendByte(weaponItem.AmmoType);
+                                ++structSize;
+                                ++index;
+                                chunkPayload = chunkPayload.AppendByte(weaponItem.AmmoAvailFlags);
+                                ++structSize;
+                                ++index;
+                                break;
+
+                            //APARTMENT KEY
+                            case 2:
+                                var appKeyItem = (ItemSpecialAppKeyData)specialItem;
+                                chunkPayload = chunkPayload.AppendBytes(BitConverter.GetBytes(appKeyItem.AppartementIdentifier));
+                                structSize += 4;
+                                index += 4;
+                                break;
+
+                            //QUEST
+                            case 3:
+                                var questItem = (ItemSpecialQuestData)specialItem;
+                                chunkPayload = chunkPayload.AppendBytes(BitConverter.GetBytes(questItem.MissionIdentifier));
+                                structSize += 4;
+                                index += 4;
+                                // Types 3 and 9 write exactly their SpecialDataLength bytes, so
+                                // Read takes them back in full.
+                                chunkPayload = chunkPayload.AppendBytes(BitConverter.GetBytes(questItem.QuestItemIdentifier));
+                                structSize += 2;
+                                index += 2;
+                                break;
+
+                            //CLAN KEY
+                            case 4:
+                                var clanKeyItem = (ItemSpecialClanKeyData)specialItem;
+                                chunkPayload = chunkPayload.AppendBytes(BitConverter.GetBytes(clanKeyItem.ClanIdentifier));
+                                structSize += 4;
+                                index += 4;
+                                chunkPayload = chunkPayload.AppendBytes(BitConverter.GetBytes(clanKeyItem.AppartementIdentifier));
+                                structSize += 4;
+                                index += 4;
+                                break;
+
+                            //BLUEPRINT
+                            case 5:
+                                var bluePrintItem = (ItemSpecialBluePrintData)specialItem;
+                                // Writes only the four-byte identifier. Read tolerates the absent
+                                // reserved ushort.
+                                chunkPayload = chunkPayload.AppendBytes(BitConverter.GetBytes(bluePrintItem.ItemIdentifier));
+                                structSize += 4;
+                                index += 4;
+                                break;
+
+                            //CREDIT CARD
+                            case 6:
+                                var creditItem = (ItemSpecialCreditCardData)specialItem;
+                                chunkPayload = chunkPayload.AppendBytes(BitConverter.GetBytes(creditItem.Money));
+                                structSize += 4;
+                                index += 4;
+                                chunkPayload = chunkPayload.AppendBytes(BitConverter.GetBytes(creditItem.OwnerCharIdentifier));
+                                structSize += 4;
+                                index += 4;
+                                break;
+
+                            //SUB CLAN KEY
+                            case 7:
+                                var subClanItem = (ItemSpecialSubClanKeyData)specialItem;
+                                chunkPayload = chunkPayload.AppendBytes(BitConverter.GetBytes(subClanItem.ClanIdentifier));
+                                structSize += 4;
+                                index += 4;
+                                chunkPayload = chunkPayload.AppendBytes(BitConverter.GetBytes(subClanItem.AppartementIdentifier));
+                                structSize += 4;
+                                index += 4;
+                                break;
+
+                            //VEHICLE KEY
+                            case 8:
+                                var vehicleItem = (ItemSpecialVehicleKeyData)specialItem;
+                                chunkPayload = chunkPayload.AppendBytes(BitConverter.GetBytes(vehicleItem.VehicleIdentifier));
+                                structSize += 4;
+                                index += 4;
+                                chunkPayload = chunkPayload.AppendBytes(BitConverter.GetBytes(vehicleItem.OwnerCharIdentifier));
+                                structSize += 4;
+                                index += 4;
+                                break;
+
+                            //ITEM FRACTION
+                            case 9:
+                                var itemFractionItem = (ItemSpecialItemFractionData)specialItem;
+                                chunkPayload = chunkPayload.AppendBytes(BitConverter.GetBytes(itemFractionItem.ItemIdentifier));
+                                structSize += 2;
+                                index += 2;
+                                chunkPayload = chunkPayload.AppendByte(itemFractionItem.PartIdentifier);
+                                ++structSize;
+                                ++index;
+                                break;
+
+                            //CONSTRUCTOR
+                            case 10:
+                                var constructorItem = (ItemSpecialConstructorData)specialItem;
+                                chunkPayload = chunkPayload.AppendBytes(BitConverter.GetBytes(constructorItem.CharacterIdentifier));
+                                structSize += 4;
+                                index += 4;
+                                break;
+
+                            //DOGTAG
+                            case 11:
+                                var dogTagItem = (ItemSpecialDogTagData)specialItem;
+                                chunkPayload = chunkPayload.AppendBytes(BitConverter.GetBytes(dogTagItem.CharacterIdentifier));
+                                structSize += 4;
+                                index += 4;
+                                chunkPayload = chunkPayload.AppendByte(dogTagItem.FactionIdentifier);
+                                ++structSize;
+                                ++index;
+                                chunkPayload = chunkPayload.AppendByte(dogTagItem.CombatLevel);
+                                ++structSize;
+                                ++index;
+                                chunkPayload = chunkPayload.AppendByte(dogTagItem.SkillLevel);
+                                ++structSize;
+                                ++index;
+                                break;
+
+                            //TAGGEDITEM
+                            case 12:
+                                var taggedItem = (ItemSpecialTaggedItemData)specialItem;
+                                chunkPayload = chunkPayload.AppendBytes(BitConverter.GetBytes(taggedItem.TagIdentifier));
+                                structSize += 2;
+                                index += 2;
+                                string str = taggedItem.Name;
+                                // Names are cut to 32 characters, matching the cap on read.
+                                if (str.Length > 32)
+                                {
+                                    str = str.Substring(0, 32);
+                                }
+                                var stringBytes = ASCIIEncoding.ASCII.GetBytes(str);
+                                chunkPayload = chunkPayload.AppendBytes(stringBytes);
+                                structSize += (byte)stringBytes.Length;
+                                index += stringBytes.Length;
+                                break;
+
+                            //INSCRIPTION
+                            case 13:
+                                var inscriptionItem = (ItemSpecialInscriptionData)specialItem;
+                                chunkPayload = chunkPayload.AppendBytes(BitConverter.GetBytes(inscriptionItem.InscriptionIdentifier));
+                                structSize += 4;
+                                index += 4;
+                                break;
+
+                            //TRACKED
+                            case 14:
+                                var trackedItem = (ItemSpecialTrackedData)specialItem;
+                                chunkPayload = chunkPayload.AppendBytes(BitConverter.GetBytes(trackedItem.UniqueIdentifierData[0]));
+                                structSize += 4;
+                                index += 4;
+                                chunkPayload = chunkPayload.AppendBytes(BitConverter.GetBytes(trackedItem.UniqueIdentifierData[1]));
+                                structSize += 4;
+                                index += 4;
+                                chunkPayload = chunkPayload.AppendBytes(BitConverter.GetBytes(trackedItem.UniqueIdentifierData[2]));
+                                structSize += 4;
+                                index += 4;
+                                break;
+
+                            //GUID
+                            case 15:
+                                var guidItem = (ItemSpecialGuidData)specialItem;
+                                chunkPayload = chunkPayload.AppendBytes(BitConverter.GetBytes(guidItem.Data1));
+                                structSize += 4;
+                                index += 4;
+                                chunkPayload = chunkPayload.AppendBytes(BitConverter.GetBytes(guidItem.Data2));
+                                structSize += 2;
+                                index += 2;
+                                chunkPayload = chunkPayload.AppendBytes(BitConverter.GetBytes(guidItem.Data3));
+                                structSize += 2;
+                                index += 2;
+                                var dataBytes = ASCIIEncoding.ASCII.GetBytes(guidItem.Data4);
+                                chunkPayload = chunkPayload.AppendBytes(dataBytes);
+                                structSize += (byte)dataBytes.Length;
+                                index += dataBytes.Length;
+                                break;
+
+                            //ORIGIN
+                            case 16:
+                                var orginItem = (ItemSpecialOriginData)specialItem;
+                                chunkPayload = chunkPayload.AppendByte(orginItem.CreatedBy);
+                                ++structSize;
+                                ++index;
+                                chunkPayload = chunkPayload.AppendBytes(BitConverter.GetBytes(orginItem.CreatorId));
+                                structSize += 4;
+                                index += 4;
+                                break;
+
+                            //UNUSED
+                            case 0:
+                            default:
+                                break;
+                        }
+                        // The size byte counts the type and size bytes too. Example: a weapon
+                        // entry becomes 2 + 2 = 4.
+                        chunkPayload[structSizeOfs] = (byte)((int)structSize + 2);
+                    }
+                    // The total is recomputed from what was written, replacing the stored
+                    // SpecialDataSize.
+                    this.SpecialDataSize = (UInt16)chunkPayload.Length;
+                } else
+                {
+                    this.SpecialDataSize = 0;
+                }
+                var buf = BitConverter.GetBytes(this.SpecialDataSize);
+                buffer[specialDataBufferOfs] = buf[0];
+                buffer[specialDataBufferOfs + 1] = buf[1];
+                buffer = buffer.AppendBytes(chunkPayload);
+            }
+            if ((this.ClassFlags & 0x08) != 0)
+            {
+                // Only the declared size is written. No inventory entries follow it.
+                buffer = buffer.AppendBytes(BitConverter.GetBytes(this.InventoryDataSize));
+                ofs += 2;
+            }
+            // For inventory items with a stack under 2, bit 0x04 is cleared in the header byte
+            // already written.
+            if (this.StackSize < 2 && (this.ClassFlags & 0x08) != 0)
+            {
+                var classFlag = (Int32)this.ClassFlags;
+                classFlag &= -5;
+                this.ClassFlags = (byte)classFlag;
+                buffer[classFlagsOfs] = this.ClassFlags;
+            }
+            // A stack above 1 forces bit 0x04 and appends the stack as the last section, whatever
+            // the flag held before.
+            if (this.StackSize > 1)
+            {
+                Int32 classFlag = (int)this.ClassFlags;
+                classFlag |= 4;
+                this.ClassFlags = (byte)classFlag;
+                buffer[classFlagsOfs] = this.ClassFlags;
+                buffer = buffer.AppendBytes(BitConverter.GetBytes(this.StackSize));
+                ofs += 4;
+            }
+            return buffer;
+        }
+
+    }
+}

@@ -1,0 +1,10 @@
+namespace Ixsarix.Pegasus.Data.DataBlob
+{
+    public class EditorObjectChunk : WorldDescChunk
+    {
+        public EditorObjectChunk(WorldDescChunkData chunk)
+        {
+
+        }
+    }
+}

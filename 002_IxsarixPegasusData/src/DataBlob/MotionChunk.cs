@@ -1,0 +1,10 @@
+namespace Ixsarix.Pegasus.Data.DataBlob
+{
+    public class MotionChunk : WorldDescChunk
+    {
+        public MotionChunk(WorldDescChunkData chunk)
+        {
+            
+        }
+    }
+}

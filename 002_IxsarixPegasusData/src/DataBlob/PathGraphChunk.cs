@@ -1,0 +1,10 @@
+namespace Ixsarix.Pegasus.Data.DataBlob
+{
+    public class PathGraphChunk : WorldDescChunk
+    {
+        public PathGraphChunk(WorldDescChunkData chunk)
+        {
+            
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace Ixsarix.Pegasus.Data.DataBlob
+{
+    public class WorldActorChunk : WorldDescChunk
+    {
+        public WorldActorChunk(WorldDescChunkData chunk)
+        {
+
+        }
+    }
+}

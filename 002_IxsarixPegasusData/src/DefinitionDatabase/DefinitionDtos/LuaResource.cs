@@ -1,0 +1,11 @@
+using TextSetting = Ixsarix.Pegasus.Data.DefinitionDatabase.Contracts.TextSetting;
+
+namespace Ixsarix.Pegasus.Data.DefinitionDatabase.DefinitionDtos
+{
+    /// <summary>
+    /// A Lua Resource (LRES /lang/ger/luaresource(s)_X.ctb.lang)
+    /// </summary>
+    public class LuaResource : TextSetting
+    {
+    }
+}
