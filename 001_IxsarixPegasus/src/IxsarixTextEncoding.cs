@@ -6,6 +6,10 @@ namespace Ixsarix.Pegasus {
     /// byte and back.
     /// </summary>
     public class IxsarixTextEncoding {
+        static IxsarixTextEncoding() {
+            Encoding.RegisterProvider( CodePagesEncodingProvider.Instance );
+        }
+
         public static Encoding Encoding {
             get { return Encoding.GetEncoding(1252); }
         }
