@@ -202,7 +202,7 @@ namespace Ixsarix.Pegasus.Data
 
         public static int GetLevelTotalExperience(int level)
         {
-            // Width of the experience band for one level, e.g. level 0 gives 872 - 400 = 472.
+            // Width of the experience band for one level, e.g. level 0 gives 834 - 400 = 434.
             return GetLevelMaxExperience(level) - GetLevelStartExperience(level);
         }
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using uneX.Hurricane.InterOp.Marshalling;
-using uneX.Hurricane.InterOp.Marshalling.Extensions;
 
 namespace Ixsarix.Pegasus.Data.DataBlob
 {

@@ -1,5 +1,4 @@
 using uneX.Hurricane.InterOp.Marshalling;
-using uneX.Hurricane.InterOp.Marshalling.Extensions;
 
 namespace Ixsarix.Pegasus.Data.DataBlob
 {

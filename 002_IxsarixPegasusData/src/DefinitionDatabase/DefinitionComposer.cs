@@ -1,6 +1,6 @@
 using Ixsarix.Pegasus.Data.DefinitionDatabase.Attributes;
 using Ixsarix.Pegasus.Data.DefinitionDatabase.DefinitionDtos;
-using Ixsarix.Pegasus.Data.DefinitionDatabase.Enums;
+using Ixsarix.Pegasus.Data.Enums;
 using Ixsarix.Pegasus.IO.VirtualFileSystem;
 using uneX.Hurricane.Attributes;
 using uneX.Hurricane.InterOp.Reflection;

@@ -1,7 +1,5 @@
-using taltaTro.Hurricane.Attributes;
-using taltaTro.Hurricane.CoreExtensions.Lists;
-using taltaTro.Hurricane.Events;
-using taltaTro.Hurricane.Extensions;
+using uneX.Hurricane.Attributes;
+using uneX.Hurricane.Extensions;
 using Ixsarix.Pegasus.Data.DefinitionDatabase.Converter;
 using Ixsarix.Pegasus.Data.DefinitionDatabase.DefinitionDtos;
 using Ixsarix.Pegasus.Data.DefinitionDatabase.Maps;

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Ixsarix.Pegasus.Data.DefinitionDatabase.Extensions;
+using Ixsarix.Pegasus.Data.Extensions;
 using Ixsarix.Pegasus.Data.DefinitionDatabase.DefinitionDtos;
 using Ixsarix.Pegasus.Data.DefinitionDatabase.Maps;
 using Ixsarix.Pegasus.IO.VirtualFileSystem;

@@ -3,14 +3,13 @@ using System.Collections.Generic;
 using Ixsarix.Pegasus.Data.DefinitionDatabase.Contracts;
 using Ixsarix.Pegasus.Data.DefinitionDatabase.Converter;
 using Ixsarix.Pegasus.Data.DefinitionDatabase.DefinitionDtos;
-using Ixsarix.Pegasus.Data.DefinitionDatabase.Extensions;
+using Ixsarix.Pegasus.Data.Extensions;
 using Ixsarix.Pegasus.Data.DefinitionDatabase.Maps;
 using Ixsarix.Pegasus.IO.VirtualFileSystem;
 using Ninject;
 using Ninject.Extensions.Factory;
 using uneX.Hurricane.Attributes;
 using uneX.Hurricane.Extensions;
-using uneX.Hurricane.Providers;
 
 namespace Ixsarix.Pegasus.Data.DefinitionDatabase
 {

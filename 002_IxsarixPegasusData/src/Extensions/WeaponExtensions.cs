@@ -15,47 +15,47 @@ namespace Ixsarix.Pegasus.Data.Extensions
             // value not listed falls through to Unknown.
             switch (weapon.WeaponType)
             {
-                case (int)WeaponTypes.StandardHmWeapon:
-                case (int)WeaponTypes.StandardHwWeapon:
+                case (int)WeaponTypeIdentifier.Melee:
+                case (int)WeaponTypeIdentifier.MeleeHighTech:
                     return DamageCause.Melee;
                 
-                case (int)WeaponTypes.StandardLewPistol:
-                case (int)WeaponTypes.FuturePistol:
+                case (int)WeaponTypeIdentifier.Pistol:
+                case (int)WeaponTypeIdentifier.PistolHightech:
                     return DamageCause.Pistol;
                 
-                case (int)WeaponTypes.StandardHwRifle:
-                case (int)WeaponTypes.FutureRifle:
+                case (int)WeaponTypeIdentifier.Rifle:
+                case (int)WeaponTypeIdentifier.RifleHightech:
                     return DamageCause.Rifle;
                 
-                case (int)WeaponTypes.StandardHwHeavyWeapon:
-                case (int)WeaponTypes.FutureHeavyWeapon:
+                case (int)WeaponTypeIdentifier.Heavy:
+                case (int)WeaponTypeIdentifier.HeavyHightech:
                     return DamageCause.Heavy;
                 
                 // Local harm psi kinds and the remote psy hack kinds below both map to Psi, while
                 // the Mind, Body and Eyes boost kinds map to Injector instead.
-                case (int)WeaponTypes.PsiLowLevelLocalHarmBoost:
-                case (int)WeaponTypes.PsiLowLevelLocalHarmEffect:
-                case (int)WeaponTypes.PsiLowLevelLocalHarmHealth:
+                case (int)WeaponTypeIdentifier.PsiPassive:
+                case (int)WeaponTypeIdentifier.PsiAggressive:
+                case (int)WeaponTypeIdentifier.PsiExotic:
                     return DamageCause.Psi;
 
-                case (int)WeaponTypes.DroneWeapon:
+                case (int)WeaponTypeIdentifier.Remote:
                     return DamageCause.Drone;
 
-                case (int)WeaponTypes.PsiDynRemoteBoostPsyHack:
-                case (int)WeaponTypes.PsiDynRemoteEffectPsyHack:
+                case (int)WeaponTypeIdentifier.HacknetPassive:
+                case (int)WeaponTypeIdentifier.HacknetAggressive:
                     return DamageCause.Psi;
 
-                case (int)WeaponTypes.PsiLowLevelLocalHarmBoostMind:
-                case (int)WeaponTypes.PsiLowLevelLocalHarmBoostBody:
-                case (int)WeaponTypes.PsiLowLevelLocalHarmBoostEyes:
+                case (int)WeaponTypeIdentifier.InjectorShield:
+                case (int)WeaponTypeIdentifier.InjectorDebuff:
+                case (int)WeaponTypeIdentifier.InjectorEnergy:
                     return DamageCause.Injector;
 
-                case (int)WeaponTypes.GameMasters:
+                case (int)WeaponTypeIdentifier.GameMaster:
                     return DamageCause.GameMaster;
             }
 
-            // Reached for any weapon type not matched above, including values added to WeaponTypes
-            // later.
+            // Reached for any weapon type not matched above, including values added to
+            // WeaponTypeIdentifier later.
             return DamageCause.Unknown;
         }
     }

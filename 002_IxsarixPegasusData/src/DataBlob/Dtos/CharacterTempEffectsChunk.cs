@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-using Ixsarix.Pegasus.Data.DataBlob.DTOs;
-using Ixsarix.Pegasus.Data.DataBlob.Chunks;
 
 using uneX.Hurricane.Extensions;
 

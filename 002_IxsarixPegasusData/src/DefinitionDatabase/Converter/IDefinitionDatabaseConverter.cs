@@ -1,10 +1,9 @@
 using System;
 using System.Collections.Generic;
-using Ixsarix.Pegasus.Data.DefinitionDatabase.Extensions;
+using Ixsarix.Pegasus.Data.Extensions;
 using Ixsarix.Pegasus.Data.DefinitionDatabase.Maps;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using uneX.Hurricane.Enums;
 using uneX.Hurricane.Extensions;
 
 namespace Ixsarix.Pegasus.Data.DefinitionDatabase.Converter

@@ -3,8 +3,6 @@ using System.Runtime.Serialization;
 using Ixsarix.Pegasus.Data.DefinitionDatabase.Attributes;
 using Ixsarix.Pegasus.Data.DefinitionDatabase.Contracts;
 using Ixsarix.Pegasus.Data.Enums;
-using uneX.Hurricane.CoreExtensions;
-using uneX.Hurricane.Extensions.PlatformExtensions;
 
 namespace Ixsarix.Pegasus.Data.DefinitionDatabase.DefinitionDtos
 {

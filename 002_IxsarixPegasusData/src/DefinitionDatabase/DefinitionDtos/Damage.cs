@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.Serialization;
 using Ixsarix.Pegasus.Data.DefinitionDatabase.Attributes;
-using IxsarixDefinitionBase = Ixsarix.Pegasus.Data.DefinitionDatabase.Contracts.IxsarixDefinitionBase;
+using IxsarixDefinitionBase = Ixsarix.Pegasus.Data.DefinitionDatabase.DefinitionDtos.IxsarixDefinitionBase;
 using IHaveWeaponDamageInfo = Ixsarix.Pegasus.Data.DefinitionDatabase.Contracts.IHaveWeaponDamageInfo;
 using DamageHitEffect = Ixsarix.Pegasus.Data.Enums.DamageHitEffect;
 using DamageTarget = Ixsarix.Pegasus.Data.Enums.DamageTarget;

@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.Serialization;
 using IHaveName = Ixsarix.Pegasus.Data.DefinitionDatabase.Contracts.IHaveName;
-using IxsarixDefinitionBase = Ixsarix.Pegasus.Data.DefinitionDatabase.Contracts.IxsarixDefinitionBase;
+using IxsarixDefinitionBase = Ixsarix.Pegasus.Data.DefinitionDatabase.DefinitionDtos.IxsarixDefinitionBase;
 
 namespace Ixsarix.Pegasus.Data.DefinitionDatabase.DefinitionDtos
 {

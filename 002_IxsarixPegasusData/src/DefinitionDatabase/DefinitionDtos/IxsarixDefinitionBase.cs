@@ -10,6 +10,7 @@ namespace Ixsarix.Pegasus.Data.DefinitionDatabase.DefinitionDtos
 
     // Every concrete record type must be listed here so DataContractSerializer can read and write
     // it through a base-typed member; a new subclass left out fails to serialize that way.
+    [Serializable]
     [DataContract]
     [KnownType(typeof(ActionMod))]
     [KnownType(typeof(ActorType))]
@@ -67,6 +68,7 @@ namespace Ixsarix.Pegasus.Data.DefinitionDatabase.DefinitionDtos
         private Int32 _identifier;
         private List<String> _comments;
 
+        [field: NonSerialized]
         public event PropertyChangedEventHandler PropertyChanged;
 
         #region Implementation of IIxsarixDefinition

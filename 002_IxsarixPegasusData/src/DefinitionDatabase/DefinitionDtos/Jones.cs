@@ -1,6 +1,6 @@
 using System;
 using System.Runtime.Serialization;
-using IxsarixDefinitionBase = Ixsarix.Pegasus.Data.DefinitionDatabase.Contracts.IxsarixDefinitionBase;
+using IxsarixDefinitionBase = Ixsarix.Pegasus.Data.DefinitionDatabase.DefinitionDtos.IxsarixDefinitionBase;
 
 namespace Ixsarix.Pegasus.Data.DefinitionDatabase.DefinitionDtos
 {

@@ -1,4 +1,4 @@
-using TextSetting = Ixsarix.Pegasus.Data.DefinitionDatabase.Contracts.TextSetting;
+using TextSetting = Ixsarix.Pegasus.Data.DefinitionDatabase.DefinitionDtos.TextSetting;
 
 namespace Ixsarix.Pegasus.Data.DefinitionDatabase.DefinitionDtos
 {

@@ -1,8 +1,8 @@
 using System;
 using System.Runtime.Serialization;
 using IHaveName = Ixsarix.Pegasus.Data.DefinitionDatabase.Contracts.IHaveName;
-using IHaveSection = Ixsarix.Pegasus.Data.DefinitionDatabase.Contracts.IHaveSection;
-using IxsarixDefinitionBase = Ixsarix.Pegasus.Data.DefinitionDatabase.Contracts.IxsarixDefinitionBase;
+using IHaveSection = Ixsarix.Pegasus.Data.DefinitionDatabase.DefinitionDtos.IHaveSection;
+using IxsarixDefinitionBase = Ixsarix.Pegasus.Data.DefinitionDatabase.DefinitionDtos.IxsarixDefinitionBase;
 
 namespace Ixsarix.Pegasus.Data.DefinitionDatabase.DefinitionDtos
 {

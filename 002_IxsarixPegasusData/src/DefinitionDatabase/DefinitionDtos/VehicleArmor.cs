@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.Serialization;
-using taltaTro.Hurricane;
 using Ixsarix.Pegasus.Data.DefinitionDatabase.Contracts;
 
 namespace Ixsarix.Pegasus.Data.DefinitionDatabase.DefinitionDtos

@@ -1,4 +1,3 @@
-using Ixsarix.Pegasus.Data.DefinitionDatabase.Configuration.Enumerations;
 using Ixsarix.Pegasus.Data.DefinitionDatabase.Converter;
 using Ixsarix.Pegasus.Data.DefinitionDatabase.DefinitionDtos;
 

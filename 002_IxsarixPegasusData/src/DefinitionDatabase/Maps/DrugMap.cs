@@ -1,6 +1,6 @@
 using Ixsarix.Pegasus.Data.DefinitionDatabase.Converter;
 using Ixsarix.Pegasus.Data.DefinitionDatabase.DefinitionDtos;
-using uneX.CoreExtensions.Extensions;
+using uneX.Hurricane.Extensions;
 
 namespace Ixsarix.Pegasus.Data.DefinitionDatabase.Maps
 {

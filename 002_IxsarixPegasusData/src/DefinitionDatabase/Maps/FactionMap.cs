@@ -1,7 +1,7 @@
 using Ixsarix.Pegasus.Data.DefinitionDatabase.Converter;
 using Ixsarix.Pegasus.Data.DefinitionDatabase.DefinitionDtos;
 using System;
-using uneX.CoreExtensions.Extensions;
+using uneX.Hurricane.Extensions;
 
 namespace Ixsarix.Pegasus.Data.DefinitionDatabase.Maps
 {
@@ -35,7 +35,7 @@ namespace Ixsarix.Pegasus.Data.DefinitionDatabase.Maps
             Map(x => x.Identifier, 1);
             // Names are stored quoted in the file; reading removes every quote and writing wraps
             // the value in one pair.
-            Map(x => x.Name, 2, x=> 
+            Map(x => x.Name, 2, (x, _) =>
             {
                 return x.Replace("\"", string.Empty);
                 

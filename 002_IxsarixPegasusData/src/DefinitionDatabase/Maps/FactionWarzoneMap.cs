@@ -1,7 +1,7 @@
 using Ixsarix.Pegasus.Data.DefinitionDatabase.Converter;
 using Ixsarix.Pegasus.Data.DefinitionDatabase.DefinitionDtos;
 using System;
-using uneX.CoreExtensions.Extensions;
+using uneX.Hurricane.Extensions;
 
 namespace Ixsarix.Pegasus.Data.DefinitionDatabase.Maps
 {
@@ -34,7 +34,7 @@ namespace Ixsarix.Pegasus.Data.DefinitionDatabase.Maps
             Map(x => x.Identifier, 1);
             // On read the quotes around the sector are removed; on write they are added back, so
             // the file keeps its quoted form.
-            Map(x => x.Sector, 2, x =>
+            Map(x => x.Sector, 2, (x, _) =>
             {
                 // Every quote character is removed, not only the outer pair.
                 return x.Replace("\"", string.Empty);

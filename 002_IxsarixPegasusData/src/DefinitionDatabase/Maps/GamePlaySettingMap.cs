@@ -1,6 +1,6 @@
 using Ixsarix.Pegasus.Data.DefinitionDatabase.DefinitionDtos;
 using System;
-using uneX.CoreExtensions.Extensions;
+using uneX.Hurricane.Extensions;
 
 namespace Ixsarix.Pegasus.Data.DefinitionDatabase.Maps
 {
@@ -31,7 +31,7 @@ namespace Ixsarix.Pegasus.Data.DefinitionDatabase.Maps
             Map(x => x.Identifier, 1);
             // The setting name is quoted in the file; quotes are removed on read and restored on
             // write.
-            Map(x => x.Name, 2, x => 
+            Map(x => x.Name, 2, (x, _) =>
             {
                 return x.Replace("\"", string.Empty);           
             }, (x,y)=> 

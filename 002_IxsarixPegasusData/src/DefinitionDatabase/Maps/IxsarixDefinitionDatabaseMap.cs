@@ -8,9 +8,7 @@ using global::System.Reflection;
 using global::System.Threading.Tasks;
 using Ixsarix.Pegasus.Data.DefinitionDatabase.Converter;
 using Ixsarix.Pegasus.Data.DefinitionDatabase.DefinitionDtos;
-using uneX.Hurricane.CoreExtensions;
 using uneX.Hurricane.Extensions;
-using uneX.Hurricane.Extensions.PlatformExtensions;
 
 namespace Ixsarix.Pegasus.Data.DefinitionDatabase.Maps
 {
@@ -135,9 +133,9 @@ namespace Ixsarix.Pegasus.Data.DefinitionDatabase.Maps
             return index + 1;
         }
         /// <summary>
-        /// preMapBackProcessing receives the property value as text and returns the text to write.
+        /// localValueConversion receives the property value as text and returns the text to write.
         /// </summary>
-        protected int Map<TValue>(Expression<Func<TDataObject, TValue>> selector, int index, Func<string, TDataObject, string> preMapProcessing, Func<string, TDataObject, string> preMapBackProcessing)
+        protected int Map<TValue>(Expression<Func<TDataObject, TValue>> selector, int index, Func<string, TDataObject, string> valueConversion, Func<string, TDataObject, string> localValueConversion)
         {
             var member = GetPropertyInfo(selector);
             if (member == null)
@@ -149,8 +147,8 @@ namespace Ixsarix.Pegasus.Data.DefinitionDatabase.Maps
             _mappings.Add(new Mapping<TDataObject>
             {
                 Index = index,
-                PreMapProcessorAction = preMapProcessing,
-                PreMapBackProcessorAction = preMapBackProcessing,
+                PreMapProcessorAction = valueConversion,
+                PreMapBackProcessorAction = localValueConversion,
                 PropertyName = propertyName,
                 PropertyType = propertyType
             });

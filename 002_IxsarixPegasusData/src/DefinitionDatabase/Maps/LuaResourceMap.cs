@@ -1,7 +1,7 @@
 using Ixsarix.Pegasus.Data.DefinitionDatabase.Converter;
 using Ixsarix.Pegasus.Data.DefinitionDatabase.DefinitionDtos;
 using System;
-using uneX.CoreExtensions.Extensions;
+using uneX.Hurricane.Extensions;
 
 namespace Ixsarix.Pegasus.Data.DefinitionDatabase.Maps
 {
@@ -28,7 +28,7 @@ namespace Ixsarix.Pegasus.Data.DefinitionDatabase.Maps
             Map(x => x.Identifier, 2);
             // Quotes in the text are removed on read, and the text is wrapped in quotes again on
             // write.
-            Map(x => x.Text, 3, x =>
+            Map(x => x.Text, 3, (x, _) =>
             {
                 return x.Replace("\"", string.Empty);
 

@@ -24,7 +24,7 @@ namespace Ixsarix.Pegasus.Data.DefinitionDatabase.Maps
 			Map( x => x.Identifier, 2 );
 			// Quotes are stripped on read and added back on write, so the stored path never holds
 			// quote characters and the written file always has the path quoted.
-			Map( x => x.File, 3, converter: ( x, _ ) => x.Replace( "\"", string.Empty ), inverseConverter: ( x, _ ) => string.Format( "\"{0}\"", x ) );
+			Map( x => x.File, 3, valueConversion: ( x, _ ) => x.Replace( "\"", string.Empty ), localValueConversion: ( x, _ ) => string.Format( "\"{0}\"", x ) );
 			Map( x => x.HitBoxRadius, 4 );
 			Map( x => x.HitBoxHeight, 5 );
 			Map( x => x.AnimationIdentifier, 6 );

@@ -22,7 +22,7 @@ namespace Ixsarix.Pegasus.Data.DefinitionDatabase.Maps
 			Map( x => x.Identifier, 2 );
 			// The file path loses its quotes on read and gets them back on write, so a value read
 			// and written again comes out as it went in.
-			Map( x => x.File, 3, converter: ( x, _ ) => x.Replace( "\"", string.Empty ), inverseConverter: ( x, _ ) => @"""" + x + @"""" );
+			Map( x => x.File, 3, valueConversion: ( x, _ ) => x.Replace( "\"", string.Empty ), localValueConversion: ( x, _ ) => @"""" + x + @"""" );
 		}
 	}
 }

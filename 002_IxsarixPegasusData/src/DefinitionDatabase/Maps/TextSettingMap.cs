@@ -24,7 +24,7 @@ namespace Ixsarix.Pegasus.Data.DefinitionDatabase.Maps
 			Map( x => x.Identifier, 2 );
 			// Quotes are removed on read and the text is wrapped in quotes on write; a quote
 			// inside the text is lost on read.
-			Map( x => x.Text, 3, converter: ( x, _ ) => x.Replace( "\"", string.Empty ), inverseConverter: ( x, _ ) => @"""" + x + @"""" );
+			Map( x => x.Text, 3, valueConversion: ( x, _ ) => x.Replace( "\"", string.Empty ), localValueConversion: ( x, _ ) => @"""" + x + @"""" );
 		}
 	}
 }

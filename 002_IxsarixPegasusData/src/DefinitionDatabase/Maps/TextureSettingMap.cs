@@ -24,13 +24,13 @@ namespace Ixsarix.Pegasus.Data.DefinitionDatabase.Maps
 
 			// Only this direction checks column 4 for a number; the other branch always reads it
 			// as a quoted file name.
-			if( direction == MappingDirection.Output )
+			if( direction == MappingDirection.ToDto )
 			{
-				Map( x => x.File0, 3, converter: ( x, _ ) => x.Replace( "\"", string.Empty ), inverseConverter: ( x, _ ) => @"""" + x + @"""" );
+				Map( x => x.File0, 3, valueConversion: ( x, _ ) => x.Replace( "\"", string.Empty ), localValueConversion: ( x, _ ) => @"""" + x + @"""" );
 				// Column 4 may hold either a second file name or a number. When it is blank or
 				// numeric, it is read as Reserved, File1 stays null, and the value is kept as an
 				// int. Example: "12" gives Reserved 12 and no File1.
-				Map( x => x.File1, 4, converter: delegate ( string x, TextureSetting instance )
+				Map( x => x.File1, 4, valueConversion: delegate ( string x, TextureSetting instance )
 				{
 					if( string.IsNullOrWhiteSpace(x) || x.IsNumeric() )
 					{
@@ -40,13 +40,13 @@ namespace Ixsarix.Pegasus.Data.DefinitionDatabase.Maps
 					}
 
 					return x.Replace( "\"", string.Empty );
-				}, inverseConverter: ( x, _ ) => @"""" + x + @"""" );
+				}, localValueConversion: ( x, _ ) => @"""" + x + @"""" );
 				Map( x => x.Reserved, 5 );
 			}
 			else
 			{
-				Map( x => x.File0, 3, converter: ( x, _ ) => x.Replace( "\"", string.Empty ), inverseConverter: ( x, _ ) => @"""" + x + @"""" );
-				Map( x => x.File1, 4, converter: ( x, _ ) => x.Replace( "\"", string.Empty ), inverseConverter: ( x, _ ) => @"""" + x + @"""" );
+				Map( x => x.File0, 3, valueConversion: ( x, _ ) => x.Replace( "\"", string.Empty ), localValueConversion: ( x, _ ) => @"""" + x + @"""" );
+				Map( x => x.File1, 4, valueConversion: ( x, _ ) => x.Replace( "\"", string.Empty ), localValueConversion: ( x, _ ) => @"""" + x + @"""" );
 				Map( x => x.Reserved, 5 );
 			}
 		}

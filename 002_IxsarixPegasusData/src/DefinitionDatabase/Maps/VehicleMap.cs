@@ -1,7 +1,7 @@
 using System;
 using Ixsarix.Pegasus.Data.DefinitionDatabase.Converter;
 using Ixsarix.Pegasus.Data.DefinitionDatabase.DefinitionDtos;
-using Ixsarix.Pegasus.Data.DefinitionDatabase.Extensions;
+using Ixsarix.Pegasus.Data.Extensions;
 
 namespace Ixsarix.Pegasus.Data.DefinitionDatabase.Maps
 {

@@ -1,6 +1,6 @@
 using Ixsarix.Pegasus.Data.DefinitionDatabase.Converter;
 using Ixsarix.Pegasus.Data.DefinitionDatabase.DefinitionDtos;
-using Ixsarix.Pegasus.Data.DefinitionDatabase.Extensions;
+using Ixsarix.Pegasus.Data.Extensions;
 
 namespace Ixsarix.Pegasus.Data.DefinitionDatabase.Maps
 {

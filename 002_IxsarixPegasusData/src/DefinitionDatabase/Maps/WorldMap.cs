@@ -1,5 +1,5 @@
 using Ixsarix.Pegasus.Data.DefinitionDatabase.DefinitionDtos;
-using Ixsarix.Pegasus.Data.DefinitionDatabase.Extensions;
+using Ixsarix.Pegasus.Data.Extensions;
 
 namespace Ixsarix.Pegasus.Data.DefinitionDatabase.Maps
 {

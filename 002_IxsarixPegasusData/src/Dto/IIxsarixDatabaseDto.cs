@@ -1,0 +1,9 @@
+namespace Ixsarix.Pegasus.Data.Dto
+{
+    /// <summary>
+    /// Marks a record stored in the game database.
+    /// </summary>
+    public interface IIxsarixDatabaseDto
+    {
+    }
+}
