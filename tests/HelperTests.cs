@@ -36,7 +36,7 @@ namespace Ixsarix.Pegasus.Tests {
             Assert.Equal( 400 , Helper.GetLevelStartExperience( 0 ) );
             Assert.Equal( 1344 , Helper.GetLevelStartExperience( 2 ) );
             Assert.Equal( 434 , Helper.GetLevelTotalExperience( 0 ) );
-            Assert.Equal( 25f , Helper.NormalizedSympToBlob( -0.5f ) , 3 );
+            Assert.Equal( -25f , Helper.NormalizedSympToBlob( -0.5f ) , 3 );
             Assert.Equal( -0.5f , Helper.BlobSympToNormalized( -25f ) , 3 );
             Assert.Equal( 0.5f , Helper.BlobSympToNormalized( 25f ) , 3 );
         }

@@ -208,13 +208,12 @@ namespace Ixsarix.Pegasus.Data
 
         public static float NormalizedSympToBlob(float sympathy)
         {
-            // Squares sympathy scaled by ten, so the sign is lost: 0.5 and -0.5 both give 25.
-            return sympathy / (1f / 10f) * (sympathy / (1f / 10f));
+            // Squares sympathy scaled by ten and keeps its sign: 0.5 gives 25 and -0.5 gives -25.
+            return sympathy / (1f / 10f) * Math.Abs(sympathy / (1f / 10f));
         }
 
         /// <summary>
-        /// The sign is restored from the raw value, because NormalizedSympToBlob always yields a
-        /// non-negative result; -25 gives -0.5.
+        /// The sign is taken from the raw value, as NormalizedSympToBlob keeps it; -25 gives -0.5.
         /// </summary>
         public static float BlobSympToNormalized(float rawSympathy)
         {

@@ -37,7 +37,7 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
                 offset++;
                 // Slot ids run from 0 to 59. A zero length, or one reaching past the buffer end,
                 // also drops the entry.
-                if(slotIdentifier >= 60 || size > buffer.Length - offset || size <= 0)
+                if(slotIdentifier >= 60 || size - 1 > buffer.Length - offset || size <= 0)
                 {
                     continue;
                 }
@@ -91,10 +91,10 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
                         ushort szCh = (ushort)subChunk.Length;
                         buffer = buffer.AppendBytes(subChunk);
                         offset += szCh;
-                        // The stored length is the sub-chunk size plus 2, e.g. a 40-byte sub-chunk
-                        // gives 42.
-                        buffer[pos] = System.BitConverter.GetBytes((ushort)(szCh + 2))[0];
-                        buffer[pos + 1] = System.BitConverter.GetBytes((ushort)(szCh + 2))[1];
+                        // The stored length is the sub-chunk size plus 1 for the id byte, e.g. a
+                        // 40-byte sub-chunk gives 41.
+                        buffer[pos] = System.BitConverter.GetBytes((ushort)(szCh + 1))[0];
+                        buffer[pos + 1] = System.BitConverter.GetBytes((ushort)(szCh + 1))[1];
 
                     }
                 }

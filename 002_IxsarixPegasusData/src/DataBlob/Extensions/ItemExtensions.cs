@@ -8,13 +8,13 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Extensions
     {
         public static Guid GetUniqueIdentifier(this Item item)
         {
-            var specialData = item.SpecialData.FirstOrDefault(x => x.Type == (ushort)SpecialDataTypes.IxsarixXTrackingData);
+            var specialData = item.SpecialData?.FirstOrDefault(x => x.Type == (ushort)SpecialDataTypes.IxsarixXTrackingData);
             return specialData == null ? Guid.Empty : ((ItemSpecialTrackedData) specialData).UniqueIdentifier;
         }
 
         public static ItemSpecialOriginData GetOrigin(this Item item)
         {
-            return (ItemSpecialOriginData) item.SpecialData.FirstOrDefault(x => x.Type == (ushort)SpecialDataTypes.OriginData);
+            return (ItemSpecialOriginData) item.SpecialData?.FirstOrDefault(x => x.Type == (ushort)SpecialDataTypes.OriginData);
         }
     }
 }

@@ -49,8 +49,8 @@ namespace uneX.Hurricane.InterOp.Marshalling {
 
         private static object Convert( Type type , byte[] bytes ) {
             return Type.GetTypeCode( type ) switch {
-                TypeCode.Byte => bytes[0] ,
-                TypeCode.UInt16 => BitConverter.ToUInt16( bytes , 0 ) ,
+                TypeCode.Byte => ( object ) bytes[0] ,
+                TypeCode.UInt16 => ( object ) BitConverter.ToUInt16( bytes , 0 ) ,
                 TypeCode.Int32 => BitConverter.ToInt32( bytes , 0 ) ,
                 _ => throw new NotSupportedException( "Cannot marshal " + type )
             };
