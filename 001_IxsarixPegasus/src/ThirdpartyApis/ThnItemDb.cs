@@ -16,6 +16,15 @@ namespace Ixsarix.Pegasus.ThirdpartyApis {
 
         #endregion
 
+        private readonly string _serverAddress;
+
+        /// <summary>
+        /// The server address, host and optional port, defaults to the item database's own.
+        /// </summary>
+        public ThnItemDb( string serverAddress = ServerAddress ) {
+            _serverAddress = serverAddress;
+        }
+
         #region Methods
 
         /// <summary>
@@ -24,7 +33,7 @@ namespace Ixsarix.Pegasus.ThirdpartyApis {
         /// </summary>
         public System.Collections.Generic.IEnumerable<ThnItem> QueryItem( string searchString ) {
             // Only spaces are escaped. Other reserved characters go into the query as typed.
-            string address = @"http://" + ServerAddress + string.Format( QueryString , searchString.Replace( " " , "%20" ) );
+            string address = @"http://" + _serverAddress + string.Format( QueryString , searchString.Replace( " " , "%20" ) );
 
             using ( WebClient webClient = new WebClient() ) {
                 byte[] rawData = webClient.DownloadData( address );
