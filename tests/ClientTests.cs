@@ -15,7 +15,6 @@ namespace Ixsarix.Pegasus.Tests {
             string folder = Directory.CreateTempSubdirectory().FullName;
             string program = Path.Combine( folder , "gameclient" );
             File.Copy( "/bin/sleep" , program );
-            File.SetUnixFileMode( program , UnixFileMode.UserRead | UnixFileMode.UserExecute );
             foreach ( string sub in new[] { "logs" , "defs" , "ini" } ) {
                 Directory.CreateDirectory( Path.Combine( folder , sub ) );
             }

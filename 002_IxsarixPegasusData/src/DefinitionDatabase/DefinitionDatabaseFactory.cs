@@ -27,12 +27,12 @@ namespace Ixsarix.Pegasus.Data.DefinitionDatabase
 
         public static IIxsarixDefinitionMap GetMapByFilePath(string filePath)
         {
-            var fileName = Path.GetFileName(filePath);
+            var fileName = Path.GetFileName(filePath.Replace('\\', '/'));
             // Matches on file name only, ignoring case and surrounding spaces; the first loaded
             // map that matches wins, and null means no map claims the file.
             foreach (var map in TypeActivator.LoadedTypeInstances)
             {
-                if (Path.GetFileName(map.FileName).ToLower().Trim() == fileName.ToLower().Trim())
+                if (Path.GetFileName(map.FileName.Replace('\\', '/')).ToLower().Trim() == fileName.ToLower().Trim())
                     return map;
             }
             return null;

@@ -42,12 +42,12 @@ public class DefinitionService : IDefinitionService
     {
         // Only the file name is compared, so any directory in the given path is ignored and a file
         // in any folder matches.
-        var fileName = Path.GetFileName(filePath);
+        var fileName = Path.GetFileName(filePath.Replace('\\', '/'));
         foreach (var type in this._types)
         {
             // The comparison ignores case and surrounding spaces on both sides; if two maps share
             // a file name, the first one loaded wins.
-            if (Path.GetFileName(type.FileName).ToLower().Trim() == fileName.ToLower().Trim())
+            if (Path.GetFileName(type.FileName.Replace('\\', '/')).ToLower().Trim() == fileName.ToLower().Trim())
             {
                 return type;
             }
