@@ -75,14 +75,14 @@ namespace Ixsarix.Pegasus.Data.Services
             var constitutionByKind = 0;
             var psiByKind = 0;
 
-            // Only training slots 33..49 of the kind definition are summed; each needs matching
-            // TrainPtsNN and TrainPtsSkillNN int properties, or the reflection call throws.
-            for (var i = 33; i < 50; i++)
+            // The kind's sixteen preset sub-skill slots are summed: SubSkillValueNN holds the points
+            // and SubSkillIdNN the sub-skill they train.
+            for (var i = 1; i < 17; i++)
             {
-                var trainPropertyName = $"TrainPts{i:00}";
+                var trainPropertyName = $"SubSkillValue{i:00}";
                 var trainPropertyValue = (int)characterTypeDefinition.GetType().GetProperty(trainPropertyName).GetValue(characterTypeDefinition);
 
-                var trainSkillPropertyName = $"TrainPtsSkill{i:00}";
+                var trainSkillPropertyName = $"SubSkillId{i:00}";
                 var skillIdentifier = (int)characterTypeDefinition.GetType().GetProperty(trainSkillPropertyName).GetValue(characterTypeDefinition);
 
                 var subSkill = _subSkillDefinitions.FirstOrDefault(x => x.Identifier == skillIdentifier);
