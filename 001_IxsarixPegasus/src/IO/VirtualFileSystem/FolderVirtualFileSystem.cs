@@ -7,13 +7,13 @@ namespace Ixsarix.Pegasus.IO.VirtualFileSystem {
     /// The files of a game client folder on disk.
     /// </summary>
     public class FolderVirtualFileSystem : IVirtualFileSystem {
+        private readonly string _clientPath;
+
         public FolderVirtualFileSystem( string clientPath ) {
-            ClientPath = clientPath;
+            _clientPath = clientPath;
         }
 
         public event EventHandler<VirtualFileSystemEntityChangedEventArgs> OnEntityHasChanged;
-
-        public string ClientPath { get; private set; }
 
         public byte[] Get( string path ) {
             string fullPath = GetFullPath( path );
@@ -34,7 +34,7 @@ namespace Ixsarix.Pegasus.IO.VirtualFileSystem {
         /// Backslash paths, with or without the leading one, become paths below the folder.
         /// </summary>
         private string GetFullPath( string path ) {
-            return Path.Combine( ClientPath , path.Replace( '\\' , Path.DirectorySeparatorChar ).TrimStart( Path.DirectorySeparatorChar ) );
+            return Path.Combine( _clientPath , path.Replace( '\\' , Path.DirectorySeparatorChar ).TrimStart( Path.DirectorySeparatorChar ) );
         }
     }
 }

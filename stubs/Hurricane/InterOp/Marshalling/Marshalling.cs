@@ -6,8 +6,7 @@ using System.Reflection;
 
 namespace uneX.Hurricane.InterOp.Marshalling {
     public enum MarshallingOperation {
-        UnMap ,
-        Map
+        UnMap
     }
 
     /// <summary>
