@@ -19,7 +19,7 @@ namespace uneX.Hurricane.Extensions {
             int to = end.Length == 0 ? s.Length : s.IndexOf( end , from , StringComparison.Ordinal );
             return to < 0 ? string.Empty : s.Substring( from , to - from );
         }
-    
+
         public static bool IsNumeric( this string s ) {
             return double.TryParse( s , NumberStyles.Float , CultureInfo.InvariantCulture , out _ );
         }
