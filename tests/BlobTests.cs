@@ -12,7 +12,7 @@ using static Ixsarix.Pegasus.Tests.Blobs;
 
 namespace Ixsarix.Pegasus.Tests {
     public class BlobTests {
-        private static readonly byte[] Sample = Character( 2 , new byte[] { 3 , 4 , 5 , 6 , 7 } , new ushort[] { 1 , 2 , 3 , 4 , 5 } , new byte[] { 10 , 20 , 30 } );
+        private static readonly byte[] Sample = Character( 2 , new byte[] { 3 , 4 , 5 , 6 , 7 } , new ushort[] { 1 , 2 , 3 , 4 , 5 } , new byte[] { 10 , 20 , 30 } , slot: 4 );
 
         [Fact]
         public void CharacterBlobReadsWritesAndReadsAgain() {
@@ -26,7 +26,7 @@ namespace Ixsarix.Pegasus.Tests {
             Assert.Equal( 5 , first.Skills.PsiTrainingPoints );
             Assert.Equal( new byte[] { 10 , 20 , 30 } , first.SubSkills.SubSkills.Select( subSkill => subSkill.Level ) );
             Assert.Equal( 2 , first.Inventory.Items.Length );
-            Assert.Equal( new byte[] { 10 , 20 , 30 } , first.Slots.Slots[0].Item.Qualifiers );
+            Assert.Equal( new byte[] { 10 , 20 , 30 } , first.Slots.Slots[4].Item.Qualifiers );
             Assert.Equal( 77 , first.Build.TargetIdentifier );
             Assert.Equal( 5000 , first.Misc.Money );
             Assert.Equal( new[] { 4321 } , first.Misc.CharacterLists[0].Characters.Select( character => character.CharacterIdentifier ) );

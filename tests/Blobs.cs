@@ -46,9 +46,9 @@ namespace Ixsarix.Pegasus.Tests {
 
         /// <summary>
         /// A character of the given kind with all chunk types 1 to 13. Levels and points are
-        /// those of STR, DEX, CON, INT and PSI.
+        /// those of STR, DEX, CON, INT and PSI; the plain item is equipped in the given slot.
         /// </summary>
-        public static byte[] Character( byte kind , byte[] levels , ushort[] points , byte[] subSkillLevels , byte version = 250 , ushort minimalVersion = 17 ) {
+        public static byte[] Character( byte kind , byte[] levels , ushort[] points , byte[] subSkillLevels , byte version = 250 , ushort minimalVersion = 17 , byte slot = 0 ) {
             var skills = new List<object> { ( byte ) 6 , ( byte ) 9 , ( byte ) 0 , ( ushort ) 0 , 0 , ( byte ) 0 , ( byte ) 0 };
             for ( int i = 0; i < 5; i++ ) {
                 skills.AddRange( new object[] { levels[i] , points[i] , 1000 * i , ( byte ) 3 , ( byte ) 100 } );
@@ -64,7 +64,7 @@ namespace Ixsarix.Pegasus.Tests {
                          Chunk( 4 , subSkills.ToArray() ) ,
                          Chunk( 5 , ( ushort ) 2 , ( ushort ) ( TrackedItem.Length + 3 ) , ( byte ) 0 , ( byte ) 1 , ( byte ) 2 , TrackedItem ,
                                 ( ushort ) ( PlainItem.Length + 3 ) , ( byte ) 0 , ( byte ) 3 , ( byte ) 4 , PlainItem ) ,
-                         Chunk( 6 , ( byte ) 1 , ( ushort ) ( PlainItem.Length + 2 ) , ( byte ) 0 , ( byte ) 0 , PlainItem ) ,
+                         Chunk( 6 , ( byte ) 1 , ( ushort ) ( PlainItem.Length + 2 ) , slot , ( byte ) 0 , PlainItem ) ,
                          Chunk( 7 , ( byte ) 1 , 12.5f , ( ushort ) 77 , ( byte ) 200 , ( byte ) 3 , 20f ) ,
                          Chunk( 8 , ( byte ) 2 , 5000 , ( ushort ) 1 , ( byte ) 4 , ( ushort ) 1 , ( ushort ) 9 , ( byte ) 1 , ( byte ) 4 , ( byte ) 1 , 4321 ,
                                 ( ushort ) 8 , new byte[] { 1 , 2 , 3 , 4 , 5 , 6 , 7 , 8 } , ( ushort ) 11 , ( byte ) 1 , ( byte ) 2 , ( byte ) 3 , ( byte ) 40 , 555 , ( byte ) 1 , ( ushort ) 12 , ( ushort ) 13 ) ,

@@ -91,11 +91,11 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
                         (ushort)0));
                     int pos = offset;
                     offset += 2;
-                    // An empty or null slot writes only its 2-byte zero length.
+                    // An empty or null slot writes its zero length and its position as the id.
+                    buffer = buffer.AppendByte(slot?.Item != null ? slot.Id : (byte)i);
+                    offset++;
                     if (slot?.Item != null)
                     {
-                        buffer = buffer.AppendByte(slot.Id);
-                        offset++;
                         buffer = buffer.AppendByte(0x00);
                         offset++;
 
