@@ -23,6 +23,7 @@ namespace Ixsarix.Pegasus.Tests {
 
         [Theory]
         // 2 and 3 byte pixels are read high byte first, 4 byte pixels low byte first.
+        [InlineData( GePixelFormat.GE_PIXELFORMAT_8BIT_GRAY , new byte[] { 0x80 } , 0x80 , 0x80 , 0x80 , 0xFF )]
         [InlineData( GePixelFormat.GE_PIXELFORMAT_16BIT_565_RGB , new byte[] { 0xF8 , 0x00 } , 0xFC , 0x02 , 0x04 , 0xFF )]
         [InlineData( GePixelFormat.GE_PIXELFORMAT_24BIT_RGB , new byte[] { 0x11 , 0x22 , 0x33 } , 0x11 , 0x22 , 0x33 , 0xFF )]
         [InlineData( GePixelFormat.GE_PIXELFORMAT_32BIT_ARGB , new byte[] { 0x33 , 0x22 , 0x11 , 0x44 } , 0x11 , 0x22 , 0x33 , 0x44 )]

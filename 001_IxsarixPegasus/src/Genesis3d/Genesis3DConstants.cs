@@ -18,7 +18,7 @@ namespace Ixsarix.Pegasus.Genesis3d {
         public static GePixelFormatOperations[] PixelFormatOperationsArrayDef = {
                                                                                     new GePixelFormatOperations( 0x00000000U , 0x00000000 , 0x00000000 , 0x00000000 , 0 , 0 , 0 , 0 , 0 , 0 , 0 , 0 , 0 , false , "invalid" ) ,
                                                                                     new GePixelFormatOperations( 0x00000000U , 0x00000000 , 0x00000000 , 0x00000000 , 0 , 0 , 0 , 0 , 0 , 0 , 0 , 0 , 1 , true , "8bit pal" ) ,
-                                                                                    new GePixelFormatOperations( 0x0000003f , 0x0000007f , 0x0000003f , 0x00000000 , -2 , -1 , -2 , 0 , 3 , 0 , 3 , 255 , 1 , false , "8bit gray" ) ,
+                                                                                    new GePixelFormatOperations( 0x000000ff , 0x000000ff , 0x000000ff , 0x00000000 , 0 , 0 , 0 , 0 , 0 , 0 , 0 , 255 , 1 , false , "8bit gray" ) ,
                                                                                     new GePixelFormatOperations( 0x00007c00 , 0x000003e0 , 0x0000001f , 0x00000000 , 7 , 2 , -3 , 0 , 4 , 4 , 4 , 255 , 2 , false , "555 RGB" ) ,
                                                                                     new GePixelFormatOperations( 0x0000001f , 0x000003e0 , 0x00007c00 , 0x00000000 , -3 , 2 , 7 , 0 , 4 , 4 , 4 , 255 , 2 , false , "555 BGR" ) ,
                                                                                     new GePixelFormatOperations( 0x0000f800 , 0x000007e0 , 0x0000001f , 0x00000000 , 8 , 3 , -3 , 0 , 4 , 2 , 4 , 255 , 2 , false , "565 RGB" ) ,

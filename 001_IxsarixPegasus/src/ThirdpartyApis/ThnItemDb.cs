@@ -32,8 +32,8 @@ namespace Ixsarix.Pegasus.ThirdpartyApis {
         /// failures propagate from WebClient.
         /// </summary>
         public System.Collections.Generic.IEnumerable<ThnItem> QueryItem( string searchString ) {
-            // Only spaces are escaped. Other reserved characters go into the query as typed.
-            string address = @"http://" + _serverAddress + string.Format( QueryString , searchString.Replace( " " , "%20" ) );
+            // The search string is escaped as query data, so reserved characters reach the server as typed.
+            string address = @"http://" + _serverAddress + string.Format( QueryString , Uri.EscapeDataString( searchString ) );
 
             using ( WebClient webClient = new WebClient() ) {
                 byte[] rawData = webClient.DownloadData( address );
