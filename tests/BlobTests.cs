@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Xml.Serialization;
 using Ixsarix.Pegasus.Data.Converters;
 using Ixsarix.Pegasus.Data.DataBlob;
 using Ixsarix.Pegasus.Data.DataBlob.Dtos;
@@ -26,18 +28,25 @@ namespace Ixsarix.Pegasus.Tests {
             Assert.Equal( 5 , first.Skills.PsiTrainingPoints );
             Assert.Equal( new byte[] { 10 , 20 , 30 } , first.SubSkills.SubSkills.Select( subSkill => subSkill.Level ) );
             Assert.Equal( 2 , first.Inventory.Items.Length );
-            Assert.Equal( new byte[] { 10 , 20 , 30 } , first.Slots.Slots[4].Item.Qualifiers );
+            Assert.Equal( new byte[] { 1 , 2 , 3 , 4 , 5 , 6 , 7 , 8 , 9 } , first.Slots.Slots[4].Item.Qualifiers );
             Assert.Equal( 77 , first.Build.TargetIdentifier );
             Assert.Equal( 5000 , first.Misc.Money );
             Assert.Equal( new[] { 4321 } , first.Misc.CharacterLists[0].Characters.Select( character => character.CharacterIdentifier ) );
             Assert.Equal( -0.5f , first.Faction.Factions[1].Sympathy , 3 );
-            Assert.Equal( 1.5f , first.TempEffects.TempEffects[0].Targets[0].Scale , 3 );
+            Assert.Equal( 1.5f , first.TempEffects.TempEffects[1].Targets[0].Scale , 3 );
+            Assert.Equal( new[] { 0x3FFu , 0x3FFu } , first.TempEffects.TempEffects.Select( effect => effect.Applier ) );
+            Assert.Equal( new[] { 0f , 40f } , first.TempEffects.TempEffects.Select( effect => effect.InitialDuration ) );
             Assert.Equal( 2 , first.Missions.MissionCount );
             Assert.Equal( 3 , first.GoGuardian.Slots.Single().Id );
 
             CharacterBlobInformation second = reader.Read( reader.Write( first ) );
 
             Assert.Equal( JsonConvert.SerializeObject( first ) , JsonConvert.SerializeObject( second ) );
+            second.GoGuardian.Slots = new[] { new Slot { Id = 1 } , second.GoGuardian.Slots[0] };
+            Assert.Equal( 3 , reader.Read( reader.Write( second ) ).GoGuardian.Slots.Single().Id );
+            var noSkills = new CharacterSkillChunkDto();
+            noSkills.Read( new CharacterChunk { Data = new byte[] { 0 } } );
+            Assert.Equal( 0 , noSkills.Write().Data[0] );
         }
 
         [Fact]
@@ -67,6 +76,10 @@ namespace Ixsarix.Pegasus.Tests {
             Assert.Equal( 17 , Assert.Throws<CharacterDataVersionException>( () => reader.Read( tooOld ) ).ExpectedVersion );
             Assert.Equal( 251 , reader.Read( tooNew , false ).Header.Version );
             Assert.Equal( 16 , reader.Read( tooOld , false ).Header.MinimalVersion );
+            // From version 0xFC on, the header has no character id.
+            var header = new CharacterHeaderChunk();
+            header.Read( new CharacterChunk { Data = Bytes( ( byte ) 0xFC , ( byte ) 2 , ( ushort ) 7 , ( ushort ) 17 ) } );
+            Assert.Equal( 17 , header.MinimalVersion );
         }
 
         private static byte[] WorldDescription( int headerCheck ) {
@@ -100,6 +113,16 @@ namespace Ixsarix.Pegasus.Tests {
             Assert.Equal( 42u , items[0].GetOrigin().CreatorId );
             Assert.Equal( Guid.Empty , items[1].GetUniqueIdentifier() );
             Assert.Null( items[1].GetOrigin() );
+            Assert.Equal( 5 , items[0].StackSize );
+            Assert.Equal( new byte[] { 2 , 0xAA , 0xBB } , items[0].InventoryData );
+            Assert.Equal( (77, 0) , (( ( ItemSpecialBluePrintData ) items[0].SpecialData[2] ).ItemIdentifier, ( int ) ( ( ItemSpecialBluePrintData ) items[0].SpecialData[2] ).Reserved) );
+            Assert.Equal( "Rex" , ( ( ItemSpecialTaggedItemData ) items[0].SpecialData[3] ).Name );
+            var guid = ( ItemSpecialGuidData ) items[0].SpecialData[4];
+            Assert.Equal( GuidBytes.Skip( 8 ).Select( value => ( char ) value ) , guid.Data4 );
+            Assert.Equal( (0x04030201u, 0x0605, 0x0807) , (guid.Data1, ( int ) guid.Data2, ( int ) guid.Data3) );
+            Assert.Equal( 7 , ( ( ItemSpecialWeaponData ) items[1].SpecialData.Single() ).AmmoType );
+            Assert.Equal( 9 , items[1].Qualifiers.Length );
+            new XmlSerializer( typeof( Item ) ).Serialize( new StringWriter() , items[0] );
         }
 
         [Fact]

@@ -32,17 +32,25 @@ namespace Ixsarix.Pegasus.Tests {
             return Bytes( data.Length , data );
         }
 
-        /// <summary>
-        /// An item with tracked (14) and origin (16) special data.
-        /// </summary>
-        public static readonly byte[] TrackedItem = Bytes( ( ushort ) 100 , ( byte ) 0x20 , ( ushort ) 21 ,
-                                                           ( byte ) 14 , ( byte ) 14 , 1u , 2u , 3u ,
-                                                           ( byte ) 16 , ( byte ) 7 , ( byte ) 1 , 42u );
+        public static readonly byte[] GuidBytes = { 1 , 2 , 3 , 4 , 5 , 6 , 7 , 8 , 0x90 , 0xA1 , 0xB2 , 0xC3 , 0xD4 , 0xE5 , 0xF6 , 0x07 };
 
         /// <summary>
-        /// An item with three qualifiers and no special data.
+        /// An item with tracked (14), origin (16), blueprint (5), tagged (12) and guid (15) special
+        /// data, one inventory entry and a stack of 5.
         /// </summary>
-        public static readonly byte[] PlainItem = Bytes( ( ushort ) 200 , ( byte ) 0x02 , ( byte ) 3 , ( byte ) 10 , ( byte ) 20 , ( byte ) 30 );
+        public static readonly byte[] TrackedItem = Bytes( ( ushort ) 100 , ( byte ) 0x2C , ( ushort ) 52 ,
+                                                           ( byte ) 14 , ( byte ) 14 , 1u , 2u , 3u ,
+                                                           ( byte ) 16 , ( byte ) 7 , ( byte ) 1 , 42u ,
+                                                           ( byte ) 5 , ( byte ) 6 , 77 ,
+                                                           ( byte ) 12 , ( byte ) 7 , ( ushort ) 9 , new byte[] { ( byte ) 'R' , ( byte ) 'e' , ( byte ) 'x' } ,
+                                                           ( byte ) 15 , ( byte ) 18 , GuidBytes ,
+                                                           ( ushort ) 3 , ( byte ) 2 , ( byte ) 0xAA , ( byte ) 0xBB , 5 );
+
+        /// <summary>
+        /// An item with nine qualifiers and weapon special data (1) at its end.
+        /// </summary>
+        public static readonly byte[] PlainItem = Bytes( ( ushort ) 200 , ( byte ) 0x22 , ( byte ) 9 , new byte[] { 1 , 2 , 3 , 4 , 5 , 6 , 7 , 8 , 9 } ,
+                                                         ( ushort ) 4 , ( byte ) 1 , ( byte ) 4 , ( byte ) 7 , ( byte ) 8 );
 
         /// <summary>
         /// A character of the given kind with all chunk types 1 to 13. Levels and points are
@@ -68,8 +76,9 @@ namespace Ixsarix.Pegasus.Tests {
                          Chunk( 7 , ( byte ) 1 , 12.5f , ( ushort ) 77 , ( byte ) 200 , ( byte ) 3 , 20f ) ,
                          Chunk( 8 , ( byte ) 2 , 5000 , ( ushort ) 1 , ( byte ) 4 , ( ushort ) 1 , ( ushort ) 9 , ( byte ) 1 , ( byte ) 4 , ( byte ) 1 , 4321 ,
                                 ( ushort ) 8 , new byte[] { 1 , 2 , 3 , 4 , 5 , 6 , 7 , 8 } , ( ushort ) 11 , ( byte ) 1 , ( byte ) 2 , ( byte ) 3 , ( byte ) 40 , 555 , ( byte ) 1 , ( ushort ) 12 , ( ushort ) 13 ) ,
-                         Chunk( 9 , ( ushort ) 21 , ( ushort ) 1 , ( byte ) 4 , 25f , -25f , new byte[19 * 4] , 100f , 6u , ( byte ) 3 ) ,
-                         Chunk( 10 , ( ushort ) 23 , ( byte ) 1 , ( byte ) 2 , ( ushort ) 30 , ( ushort ) 5 , ( byte ) 1 , 150f , ( ushort ) 9 , 0x3FFu , ( ushort ) 4 , 32f ) ,
+                         Chunk( 9 , ( ushort ) 2 , ( ushort ) 1 , ( byte ) 4 , 25f , -25f , 100f , 6u , ( byte ) 3 ) ,
+                         Chunk( 10 , ( ushort ) 6 , ( byte ) 0 , ( byte ) 1 , ( ushort ) 10 , ( ushort ) 2 ,
+                                ( ushort ) 23 , ( byte ) 1 , ( byte ) 2 , ( ushort ) 30 , ( ushort ) 5 , ( byte ) 1 , 150f , ( ushort ) 9 , 0x3FFu , ( ushort ) 4 , 40f ) ,
                          Chunk( 11 , ( byte ) 2 ) ,
                          Chunk( 12 , ( byte ) 1 , ( ushort ) ( PlainItem.Length + 1 ) , ( byte ) 3 , PlainItem ) ,
                          Chunk( 13 ) );

@@ -65,8 +65,8 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
                 Type = ChunkType
             };
             var offset = 0;
-            // The count is written as the fixed value 21.
-            buffer = buffer.AppendBytes(System.BitConverter.GetBytes((ushort)21));
+            // The count is the number of factions written below.
+            buffer = buffer.AppendBytes(System.BitConverter.GetBytes((ushort)Factions.Length));
             offset += 2;
             buffer = buffer.AppendBytes(System.BitConverter.GetBytes(CurrentFaction));
             offset += 2;

@@ -35,10 +35,14 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
                 offset += 2;
                 byte slotIdentifier = buffer[offset];
                 offset++;
-                // Slot ids run from 0 to 59. A zero length, or one reaching past the buffer end,
-                // also drops the entry.
+                // Slot ids run from 0 to 59; a higher id's payload is stepped over. A zero length,
+                // or one reaching past the buffer end, also drops the entry.
                 if(slotIdentifier >= 60 || size - 1 > buffer.Length - offset || size <= 0)
                 {
+                    if (slotIdentifier >= 60 && size > 0)
+                    {
+                        offset += size - 1;
+                    }
                     continue;
                 }
                 var slot = new Slot
@@ -78,15 +82,15 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
                 {
                     var slot = Slots[i];
                     // Length placeholder, patched once the sub-chunk size is known. An empty slot
-                    // keeps it at 0 and writes no id byte.
+                    // keeps it at 0 and writes its position as the id byte, as Read takes it.
                     buffer = buffer.AppendBytes(System.BitConverter.GetBytes(
                         (ushort)0));
                     int pos = offset;
                     offset += 2;
+                    buffer = buffer.AppendByte(slot?.Item != null ? slot.Id : (byte)i);
+                    offset++;
                     if (slot?.Item != null)
                     {
-                        buffer = buffer.AppendByte(slot.Id);
-                        offset++;
                         var subChunk = slot.Item.WriteSubChunk();
                         ushort szCh = (ushort)subChunk.Length;
                         buffer = buffer.AppendBytes(subChunk);

@@ -41,7 +41,7 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
                 offset += 4;
             }
 
-            if (buffer.Length < 10)
+            if (buffer.Length < offset + 2)
             {
                 return;
             }

@@ -101,8 +101,13 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
                 offset += 2;
             }
 
-            // Skills 1 to 5 are copied into the named Strenght to Psi properties, so at least 6
-            // skills are required. Skill 0 has no named copy.
+            // Skills 1 to 5 are copied into the named Strenght to Psi properties when there are at
+            // least 6 skills. Skill 0 has no named copy.
+            if (skillList.Count < 6)
+            {
+                Skills = skillList.ToArray();
+                return;
+            }
             StrenghtLevel = skillList[1].Level;
             StrenghtMaxLevel = skillList[1].MaxLevel;
             StrenghtTrainingPoints = skillList[1].TrainingPoints;
@@ -145,8 +150,8 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
             };
             var offset = 0;
 
-            // Skills must be set here; a chunk read with count 0 leaves it null.
-            SkillCount = (byte)Skills.Length;
+            // A chunk read with count 0 leaves Skills null and is written with count 0.
+            SkillCount = (byte)(Skills?.Length ?? 0);
             buffer = buffer.AppendByte(SkillCount);
             offset++;
             buffer = buffer.AppendByte(0x09);

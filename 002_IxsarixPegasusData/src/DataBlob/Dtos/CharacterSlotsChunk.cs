@@ -35,9 +35,13 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
                 offset += 2;
                 byte slotIdentifier = buffer[offset];
                 offset++;
-                // Ids of 60 and above are skipped.
+                // Ids of 60 and above are skipped with their flags and sub-chunk bytes.
                 if(slotIdentifier >= 60)
                 {
+                    if (size > 0)
+                    {
+                        offset += size - 1;
+                    }
                     continue;
                 }
                 if (size <= 0)

@@ -17,7 +17,7 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
         public byte ChunkType { get { return 0x0A; } }
 
         /// <summary>
-        /// Parses records until fewer than nine bytes remain. A length prefix under 4, or a target
+        /// Parses records until fewer than eight bytes remain. A length prefix under 4, or a target
         /// cut short, ends parsing early, and then TempEffects is left unassigned rather than
         /// holding the records already read.
         /// </summary>
@@ -28,13 +28,14 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
 
             var effects = new List<TempEffect>();
 
-            while (c + 8 < d.Length)
+            while (c + 8 <= d.Length)
             {
                 var effect = new TempEffect();
-                // The prefix is read only to reject short records. The cursor follows the field
-                // sizes, not this length.
+                // The prefix rejects short records and tells where the record ends. The cursor
+                // follows the field sizes.
                 var len = BitConverter.ToUInt16(d, c);
                 c += 2;
+                var end = Math.Min(c + len, d.Length);
                 if (len < 0x04)
                 {
                     return;
@@ -73,17 +74,17 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
                     list.Add(effectTarget);
                 }
                 effect.Targets = list.ToArray();
-                // The applier block is optional. With six bytes or less left, the record ends
-                // after its targets and gets the default applier 0x3FF with weapon 0.
-                if (c + 6 < d.Length)
+                // The applier block is optional. With fewer than six bytes left in the record, it
+                // ends after its targets and gets the default applier 0x3FF with weapon 0.
+                if (c + 6 <= end)
                 {
                     effect.Applier = BitConverter.ToUInt32(d, c);
                     c += 4;
                     effect.WeaponIdentifier = BitConverter.ToUInt16(d, c);
                     c += 2;
-                    // InitialDuration is read only when more than four bytes remain, and otherwise
-                    // defaults to 32.
-                    if (c + 4 < d.Length)
+                    // InitialDuration is read only when four bytes remain in the record, and
+                    // otherwise defaults to 32.
+                    if (c + 4 <= end)
                     {
                         effect.InitialDuration = BitConverter.ToSingle(d, c);
                         c += 4;

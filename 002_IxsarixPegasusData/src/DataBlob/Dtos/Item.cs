@@ -30,6 +30,10 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
         public bool IsInventoryItem { get { return (ClassFlags & 8) != 0; } }
         public ushort SpecialDataSize { get; set; }
         public ushort InventoryDataSize { get; set; }
+        /// <summary>
+        /// The inventory entries' bytes as read, written back after InventoryDataSize.
+        /// </summary>
+        public byte[] InventoryData { get; set; }
         public String Text { get; set; }
         public byte Load { get; set; }
         public ushort ItemSize { get; set; }
@@ -89,10 +93,9 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
                     this.QualifierCount = subChunk[a];
                     --bufsize;
                     ++a;
-                    // Qualifiers are taken only when there are at most eight and they fit.
-                    // Otherwise the count is kept, Qualifiers stays null, and bit 0x02 is still
-                    // set.
-                    if (this.QualifierCount <= 8 && bufsize >= this.QualifierCount && a + this.QualifierCount <= subChunk.Length)
+                    // Qualifiers are taken when they fit. Otherwise the count is kept, Qualifiers
+                    // stays null, and bit 0x02 is still set.
+                    if (bufsize >= this.QualifierCount && a + this.QualifierCount <= subChunk.Length)
                     {
                         this.Qualifiers = new byte[this.QualifierCount];
                         for (int i = 0; i < this.QualifierCount; ++i)
@@ -146,18 +149,20 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
             if ((cflags & 0x20) != 0)
             {
                 // The special-data block is a ushort total followed by entries of type byte, size
-                // byte and payload. The loop ends on a zero type, a zero size, or too few bytes.
+                // byte and payload. The loop ends on a zero type, a zero size, too few bytes or
+                // the end of the total, where the next section starts.
                 if (bufsize > 0 && a + 2 <= subChunk.Length)
                 {
                     var specialData = new List<ItemSpecialDataBase>();
                     this.SpecialDataSize = BitConverter.ToUInt16(subChunk, a);
                     bufsize -= 2;
                     a += 2;
+                    var specialDataEnd = Math.Min(a + this.SpecialDataSize, subChunk.Length);
                     var dataType = subChunk.Length <= a ? (byte)0 : subChunk[a];
                     if(dataType != 0 && subChunk.Length > a + 1)
                     {
                         var dataSize = subChunk[a + 1];
-                        while (subChunk.Length > a + 2 && this.SpecialDataSize > 0 && dataSize > 0)
+                        while (specialDataEnd > a + 2 && this.SpecialDataSize > 0 && dataSize > 0)
                         {
                             dataType = subChunk[a];
                             ++a;
@@ -169,9 +174,8 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
                             dataSize = subChunk[a];
                             ++a;
                             --bufsize;
-                            // A two-byte margin is required past the size byte before any payload
-                            // is read.
-                            if (dataSize < 1 || subChunk.Length <= a + 2)
+                            // At least two payload bytes must follow the size byte.
+                            if (dataSize < 1 || subChunk.Length < a + 2)
                             {
                                 break;
                             }
@@ -239,14 +243,14 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
                                     bluePrintData.ItemIdentifier = BitConverter.ToInt32(subChunk, a);
                                     a += 4;
                                     bufsize -= 4;
-                                    // The reserved ushort is optional, but the cursor advances by
-                                    // two either way.
-                                    if (a + 2 < subChunk.Length)
+                                    // The reserved ushort is optional: it is there when the entry
+                                    // size holds it.
+                                    if (dataSize >= 8 && a + 2 <= subChunk.Length)
                                     {
                                         bluePrintData.Reserved = BitConverter.ToUInt16(subChunk, a);
+                                        a += 2;
+                                        bufsize -= 2;
                                     }
-                                    a += 2;
-                                    bufsize -= 2;
                                     specialData.Add(bluePrintData);
                                     break;
                                 case 6:
@@ -331,12 +335,13 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
                                     taggedData.TagIdentifier = BitConverter.ToUInt16(subChunk, a);
                                     a += 2;
                                     bufsize -= 2;
-                                    // The name takes the remaining bytes, capped at 32.
-                                    if (bufsize < 32)
+                                    // The name takes the rest of the entry, capped at 32.
+                                    var nameSize = Math.Max(0, dataSize - 4);
+                                    if (nameSize < 32)
                                     {
-                                        taggedData.Name = Encoding.ASCII.GetString(subChunk, a, Math.Max(0, Math.Min(bufsize, subChunk.Length - a)));
-                                        a += bufsize;
-                                        bufsize = 0;
+                                        taggedData.Name = Encoding.ASCII.GetString(subChunk, a, Math.Max(0, Math.Min(nameSize, subChunk.Length - a)));
+                                        a += nameSize;
+                                        bufsize -= nameSize;
                                     }
                                     else
                                     {
@@ -376,7 +381,12 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
                                     var guidData = new ItemSpecialGuidData();
                                     guidData.Type = dataType;
                                     guidData.StructSize = dataSize;
-                                    // The sixteen payload bytes are skipped without being stored.
+                                    // The sixteen payload bytes: three numbers, then eight bytes
+                                    // held one per char.
+                                    guidData.Data1 = BitConverter.ToUInt32(subChunk, a);
+                                    guidData.Data2 = BitConverter.ToUInt16(subChunk, a + 4);
+                                    guidData.Data3 = BitConverter.ToUInt16(subChunk, a + 6);
+                                    guidData.Data4 = Encoding.Latin1.GetChars(subChunk, a + 8, 8);
                                     a += 16;
                                     bufsize -= 16;
                                     specialData.Add(guidData);
@@ -401,6 +411,8 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
                         }
                         this.SpecialData = specialData.ToArray();
                     }
+                    bufsize -= specialDataEnd - a;
+                    a = specialDataEnd;
                     this.ClassFlags |= 0x20;
                 }
             }
@@ -409,11 +421,12 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
                 // Walks the inventory entries only to step past them. Each entry is a size byte
                 // plus that many bytes, 2 up to itemSize. An invalid entry clears bit 0x08 before
                 // the unconditional set that follows.
-                if (bufsize > 2 && a + 2 <= subChunk.Length)
+                if (bufsize >= 2 && a + 2 <= subChunk.Length)
                 {
                     this.InventoryDataSize = BitConverter.ToUInt16(subChunk, a);
                     bufsize -= 2;
                     a += 2;
+                    var inventoryDataOfs = a;
                     if (this.InventoryDataSize <= itemSize)
                     {
                         ushort remaining = this.InventoryDataSize;
@@ -440,12 +453,13 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
                             }
                         }
                     }
+                    this.InventoryData = subChunk.AsSpan(inventoryDataOfs, Math.Min(a, subChunk.Length) - inventoryDataOfs).ToArray();
                     this.ClassFlags |= 0x08;
                 }
             }
             if ((cflags & 0x04) != 0)
             {
-                if (bufsize > 4 && a + 4 <= subChunk.Length)
+                if (bufsize >= 4 && a + 4 <= subChunk.Length)
                 {
                     this.StackSize = BitConverter.ToInt32(subChunk, a);
                     bufsize -= 4;
@@ -742,7 +756,7 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
                                 chunkPayload = chunkPayload.AppendBytes(BitConverter.GetBytes(guidItem.Data3));
                                 structSize += 2;
                                 index += 2;
-                                var dataBytes = ASCIIEncoding.ASCII.GetBytes(guidItem.Data4);
+                                var dataBytes = Encoding.Latin1.GetBytes(guidItem.Data4);
                                 chunkPayload = chunkPayload.AppendBytes(dataBytes);
                                 structSize += (byte)dataBytes.Length;
                                 index += dataBytes.Length;
@@ -782,9 +796,11 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
             }
             if ((this.ClassFlags & 0x08) != 0)
             {
-                // Only the declared size is written. No inventory entries follow it.
+                // The declared size, then the inventory entries as read.
                 buffer = buffer.AppendBytes(BitConverter.GetBytes(this.InventoryDataSize));
                 ofs += 2;
+                buffer = buffer.AppendBytes(this.InventoryData ?? new byte[0]);
+                ofs += this.InventoryData?.Length ?? 0;
             }
             // For inventory items with a stack under 2, bit 0x04 is cleared in the header byte
             // already written.

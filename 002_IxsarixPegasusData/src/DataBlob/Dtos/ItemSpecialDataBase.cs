@@ -23,6 +23,7 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
     [XmlInclude(typeof(ItemSpecialTaggedItemData))]
     [XmlInclude(typeof(ItemSpecialInscriptionData))]
     [XmlInclude(typeof(ItemSpecialTrackedData))]
+    [XmlInclude(typeof(ItemSpecialOriginData))]
     public abstract class ItemSpecialDataBase
     {
 
