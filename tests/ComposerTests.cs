@@ -58,8 +58,9 @@ namespace Ixsarix.Pegasus.Tests {
             Assert.Equal( "Ammo1(Damage5 Shot7(Damage5))" , Tree( Composer.Get<Ammo>( 1 ) ) );
             // ShotType 1 is no custom shot, so ShotId points nowhere.
             Assert.Equal( "Ammo2(Damage5)" , Tree( Composer.Get<Ammo>( 2 ) ) );
-            // -7 selects the alternate type Shot; the cycle of Next stops at the repeated row.
-            Assert.Equal( "Alias1(Shot7(Damage5) Alias2(Damage5 Alias1))" , Tree( Composer.Get<Alias>( 1 ) ) );
+            // -7 selects the alternate type Shot; the cycle of Next stops where a row repeats one
+            // above its parent, while the deep Shot7(Damage5) below the repeat is kept.
+            Assert.Equal( "Alias1(Shot7(Damage5) Alias2(Damage5 Alias1(Shot7(Damage5))))" , Tree( Composer.Get<Alias>( 1 ) ) );
             Assert.Null( Composer.Get<Ammo>( 9 ) );
         }
 
@@ -68,6 +69,7 @@ namespace Ixsarix.Pegasus.Tests {
             Ammo ammo = ( Ammo ) Composer.GetEntry( typeof( Ammo ) , 1 );
 
             Assert.Equal( WeaponTypeClass.CustomShot , Composer.GetValue<Ammo>( 1 , "ShotType" ) );
+            Assert.Null( Composer.GetValue<Ammo>( 9 , "ShotType" ) );
             Assert.Equal( typeof( Shot ) , Composer.GetType( ammo , "ShotId" ) );
             Assert.Null( Composer.GetType( Composer.GetEntry( typeof( Ammo ) , 2 ) , "ShotId" ) );
             Assert.Equal( new[] { typeof( Damage ) , typeof( Shot ) } , Composer.GetType( typeof( Alias ) , "Target" ) );

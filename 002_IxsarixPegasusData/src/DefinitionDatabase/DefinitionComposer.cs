@@ -206,7 +206,7 @@ public class DefinitionComposer : IDefinitionComposer
         if (iterator.Parent != null && iterator.Parent.Parent != null && DataEquals(parent.Parent, composition))
             return true;
 
-        return IsRecursion(composition.Parent, parent);
+        return IsRecursion(composition, parent.Parent);
     }
     private bool DataEquals(IDefinitionComposition parent, IDefinitionComposition composition)
     {
@@ -214,7 +214,7 @@ public class DefinitionComposer : IDefinitionComposer
         dynamic? parentObject      = parent;
 
         if (parentObject == null)
-            return true;
+            return false;
 
         // Equality is decided by the data records' own Equals, not by composition identity.
         if (parentObject.Data.Equals(compositionObject.Data))
@@ -233,9 +233,11 @@ public class DefinitionComposer : IDefinitionComposer
         Type                               type                 = typeof(T);
         IEnumerable<IxsarixDefinitionBase> entries              = GetEntries(type);
         PropertyInfo                      propInfoIdentifier   = type.GetProperty(identifierPropertyName);
-        // No null check here, so a missing identifier leaves currentElement null before the
-        // property read.
         T                                  currentElement       = (T) entries.FirstOrDefault(x => propInfoIdentifier!.GetValue(x).Equals(identificatorObject));
+
+        if (currentElement == null)
+            return null;
+
         PropertyInfo?                      propInfo             = type.GetProperty(propertyName);
         object[]?                          customAttributes     = propInfo!.GetCustomAttributes(true);
         dynamic?                           value                = propInfo.GetValue(currentElement);

@@ -55,9 +55,12 @@ namespace Ixsarix.Pegasus.Data.DefinitionDatabase
             virtualFileSystem ??= DefaultVirtualFileSystem ?? throw new InvalidOperationException("VirtualFileSystem not set!");
 
             var poolEntries = GetPoolEntries(virtualFileSystem);
-            // The list is snapshotted before searching because other threads may add to the
-            // HashSet under the lock while this unlocked read runs.
-            var entry = poolEntries?.ToList().FirstOrDefault(x => x.DtoType == dataObjectType);
+            // Searched under the lock, as other threads add to the HashSet under it.
+            DefinitionPoolEntry entry;
+            lock (_padLock)
+            {
+                entry = poolEntries?.FirstOrDefault(x => x.DtoType == dataObjectType);
+            }
 
             if (entry != null) return entry;
 
@@ -95,8 +98,9 @@ namespace Ixsarix.Pegasus.Data.DefinitionDatabase
                     }
 
                     poolEntries.Add(entry);
-                    // The handler is subscribed once for each new pooled type on this file system.
-                    // With several types pooled, one file change runs the handler several times.
+                    // The handler is subscribed once per file system, however many types are
+                    // pooled or were reset on it.
+                    virtualFileSystem.OnEntityHasChanged -= VirtualFileSystem_OnEntityHasChanged;
                     virtualFileSystem.OnEntityHasChanged += VirtualFileSystem_OnEntityHasChanged;
 
                 }
@@ -227,7 +231,10 @@ namespace Ixsarix.Pegasus.Data.DefinitionDatabase
             var entry = GetPool(dataObjectType, virtualFileSystem);
             // A copy is returned, so callers cannot change the pooled list through it. Later
             // reloads replace the pooled list and do not show up in this copy.
-            return entry.Entries.ToList();
+            lock (_padLock)
+            {
+                return entry.Entries.ToList();
+            }
         }
 
         public void Reset<T>(IVirtualFileSystem? virtualFileSystem = null)
@@ -239,7 +246,7 @@ namespace Ixsarix.Pegasus.Data.DefinitionDatabase
                 // loads it and then drops it at once.
                 var entry = GetPool(typeof(T), virtualFileSystem);
                 // Only the pool entry is dropped; the file system's change handler stays
-                // subscribed.
+                // subscribed once, and loading a type again does not add another.
                 GetPoolEntries(virtualFileSystem).Remove(entry);
 
             }
@@ -250,7 +257,7 @@ namespace Ixsarix.Pegasus.Data.DefinitionDatabase
             lock (_padLock)
             {
                 // The whole set for this file system is dropped. The next access reloads every
-                // table from files.
+                // table from files; its handler stays subscribed once.
                 _pool.TryRemove(virtualFileSystem, out _);
             }
 
@@ -280,8 +287,11 @@ namespace Ixsarix.Pegasus.Data.DefinitionDatabase
             // The cast assumes Entries is a mutable list. That holds for the lists built in this
             // class. Contains uses the entry type's equality, so an equal object is not added
             // twice.
-            if (!entry.Entries.Contains(dataObject))
-                ((IList)entry.Entries).Add(dataObject);
+            lock (_padLock)
+            {
+                if (!entry.Entries.Contains(dataObject))
+                    ((IList)entry.Entries).Add(dataObject);
+            }
 
             if (persist)
                 Persist(dataObjectType, virtualFileSystem);
@@ -309,8 +319,11 @@ namespace Ixsarix.Pegasus.Data.DefinitionDatabase
             var entry = GetPool(dataObjectType, virtualFileSystem);
             var entries = GetEntries(dataObjectType, virtualFileSystem);
 
-            if (entry.Entries.Contains(dataObject))
-                ((IList)entry.Entries).Remove(dataObject);
+            lock (_padLock)
+            {
+                if (entry.Entries.Contains(dataObject))
+                    ((IList)entry.Entries).Remove(dataObject);
+            }
 
             if (persist)
                 Persist(dataObjectType, virtualFileSystem);
@@ -430,11 +443,11 @@ namespace Ixsarix.Pegasus.Data.DefinitionDatabase
 
             if (entry != null)
             {
-                // The handler is unsubscribed once per removal, matching one of the subscriptions
-                // made in GetPool. Other pooled types on the same file system still trigger it
-                // through their own subscriptions.
-                virtualFileSystem.OnEntityHasChanged -= VirtualFileSystem_OnEntityHasChanged;
+                // The one subscription made in GetPool is dropped with the file system's last
+                // pooled type; other pooled types on it still need the handler.
                 poolEntries.Remove(entry);
+                if (poolEntries.Count == 0)
+                    virtualFileSystem.OnEntityHasChanged -= VirtualFileSystem_OnEntityHasChanged;
             }
         }
 

@@ -2,6 +2,7 @@ namespace Ixsarix.Pegasus.Data.DefinitionDatabase;
 
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using Ixsarix.Pegasus.Data.DefinitionDatabase.Contracts;
 using Ixsarix.Pegasus.Data.DefinitionDatabase.DefinitionDtos;
 using Ixsarix.Pegasus.Data.DefinitionDatabase.Maps;
@@ -100,9 +101,8 @@ public class DefinitionService : IDefinitionService
     {
         var definitionDatabase = this.GetDefinitionDatabaseByMap(definitionMap);
 
-        // The cast assumes every item derives from IxsarixDefinitionBase; a sequence typed only
-        // as the interface fails at run time.
-        return definitionDatabase.BuildFromBase((IEnumerable<IxsarixDefinitionBase>)definitionDtos, null);
+        // Each item is cast to IxsarixDefinitionBase, so a sequence typed as the interface works.
+        return definitionDatabase.BuildFromBase(definitionDtos.Cast<IxsarixDefinitionBase>(), null);
     }
 
     /// <summary>

@@ -30,7 +30,8 @@ namespace Ixsarix.Pegasus.Data.DefinitionDatabase.Converter
 
 				var columns = new List<string>();
 
-				var rawData = rawLine2.Split(new[] { "\t", "," }, StringSplitOptions.RemoveEmptyEntries);
+				// Empty columns keep their place; only the comma that ends the row is dropped.
+				var rawData = rawLine2.TrimEnd(',').Split(new[] { "\t", "," }, StringSplitOptions.None);
 
 				for(int i = 0; i < rawData.Length; i++ )
 				{

@@ -54,7 +54,7 @@ namespace Ixsarix.Pegasus.Data.DefinitionDatabase.Converter
 							// only remove the first three "cells" as they contain the actual id, the actual name and the description
 							data.Add(headerCells[0]);
 							data.Add(headerCells[1]);
-							data.Add(headerCells[2]);
+							data.Add(string.Join(" ", headerCells.Skip(2)));
 							cellOffset = 1;
 							
 						}

@@ -15,14 +15,12 @@ namespace Ixsarix.Pegasus.Data.DefinitionDatabase.DefinitionDtos
         #region Fields
 
         private float _base;
-        /// <summary>
-        /// There is no _target3 field; Target3 uses an auto property.
-        /// </summary>
         private int _nom;
         private int _target1;
         private float _factor1;
         private int _target2;
         private float _factor2;
+        private int _target3;
         private float _factor3;
         private int _target4;
         private float _factor4;
@@ -99,11 +97,16 @@ namespace Ixsarix.Pegasus.Data.DefinitionDatabase.DefinitionDtos
                 Notify(nameof(Factor2));
             }
         }
-        /// <summary>
-        /// An auto property, so unlike its siblings, setting Target3 raises no Notify call.
-        /// </summary>
         [DataMember]
-        public int Target3 { get; set; }
+        public int Target3
+        {
+            get => _target3;
+            set
+            {
+                _target3 = value;
+                Notify(nameof(Target3));
+            }
+        }
         [DataMember]
         public float Factor3
         {

@@ -580,11 +580,7 @@ namespace Ixsarix.Pegasus.Data.DefinitionDatabase.DefinitionDtos
             }
         }
 
-        /// <summary>
-        /// AttachedModelId1 to AttachedModelId4 carry no [DataMember]. DataContractSerializer
-        /// therefore skips them: a data-contract round trip leaves them at 0, while their setters
-        /// still raise notifications.
-        /// </summary>
+        [DataMember]
         public int AttachedModelId1 
         { 
             get { return _attachedModelId1; }
@@ -593,6 +589,7 @@ namespace Ixsarix.Pegasus.Data.DefinitionDatabase.DefinitionDtos
             }
         }
 
+        [DataMember]
         public int AttachedModelId2 
         { 
             get { return _attachedModelId2; }
@@ -601,6 +598,7 @@ namespace Ixsarix.Pegasus.Data.DefinitionDatabase.DefinitionDtos
             }
         }
 
+        [DataMember]
         public int AttachedModelId3 
         { 
             get { return _attachedModelId3; }
@@ -609,6 +607,7 @@ namespace Ixsarix.Pegasus.Data.DefinitionDatabase.DefinitionDtos
             }
         }
 
+        [DataMember]
         public int AttachedModelId4 
         { 
             get { return _attachedModelId4; }

@@ -44,9 +44,7 @@ namespace Ixsarix.Pegasus.Data.DefinitionDatabase.Maps
         private PropertyInfo _activityFlag;
 
         /// <summary>
-        /// Grows by one entry per Map call and is never cleared, so every call to Configure adds
-        /// another copy of each mapping. Lookups take the first match, so reading still works, but
-        /// writing back emits each column once per Configure run.
+        /// Grows by one entry per Map call; cleared before each Configure run.
         /// </summary>
         private readonly List<Mapping<TDataObject>> _mappings = new List<Mapping<TDataObject>>();
 
@@ -191,6 +189,7 @@ namespace Ixsarix.Pegasus.Data.DefinitionDatabase.Maps
         /// </summary>
         public IEnumerable<TDataObject> DoMapping(List<List<string>> parsedData)
         {
+            _mappings.Clear();
             Configure(MappingDirection.ToDto);
             var dataObjectList = new List<TDataObject>();
             if (!UseMultiCoreSupport)
@@ -246,9 +245,8 @@ namespace Ixsarix.Pegasus.Data.DefinitionDatabase.Maps
 
             if (_identifer != null)
             {
-                // Throws NullReferenceException when an id value is null, for example a string id
-                // column that never got set.
-                ixsarixDefinitions = ixsarixDefinitions.AsParallel().Where(x => _identifer.GetValue(x, null).ToString() != string.Empty).ToList();
+                // A null id, for example a string id column that never got set, counts as empty.
+                ixsarixDefinitions = ixsarixDefinitions.AsParallel().Where(x => Convert.ToString(_identifer.GetValue(x, null), CultureInfo.InvariantCulture) != string.Empty).ToList();
                 ixsarixDefinitions = ixsarixDefinitions.OrderBy(x => _identifer.GetValue(x, null)).ToList();
             }
                 
@@ -316,6 +314,7 @@ namespace Ixsarix.Pegasus.Data.DefinitionDatabase.Maps
         /// </summary>
         public List<List<string>> DoMappingBack(IEnumerable<TDataObject> dataObjects)
         {
+            _mappings.Clear();
             Configure(MappingDirection.FromDto);
             var result = new List<List<string>>();
 
@@ -349,10 +348,12 @@ namespace Ixsarix.Pegasus.Data.DefinitionDatabase.Maps
                         try
                         {
                             var value = dataObject.GetType().GetProperty(mapping.PropertyName).GetValue(dataObject, null);
-                            // A null value writes no column at all, which shifts all later columns
-                            // left by one.
+                            // A null value writes an empty column, so later columns keep their place.
                             if (value == null)
+                            {
+                                row.Add(string.Empty);
                                 continue;
+                            }
 
 
                             if (mapping.PreMapBackProcessorAction != null)
@@ -361,16 +362,18 @@ namespace Ixsarix.Pegasus.Data.DefinitionDatabase.Maps
                             }
 
                             // Floating types are written with three decimals in invariant culture,
-                            // for example 1.5f becomes "1.500". A type checked against ValueType
-                            // never equals a concrete property type, so all other values use
-                            // culture-dependent ToString.
-                            if (mapping.PropertyType == typeof(float) || mapping.PropertyType == typeof(double) || mapping.PropertyType == typeof(decimal))
+                            // for example 1.5f becomes "1.500", unless a rewrite already made the
+                            // text. Other value types are written in invariant culture too.
+                            if (!(value is string) && (mapping.PropertyType == typeof(float) || mapping.PropertyType == typeof(double) || mapping.PropertyType == typeof(decimal)))
                                 row.Add(((dynamic) value).ToString("0.000", CultureInfo.InvariantCulture));
                             else
-                                row.Add(mapping.PropertyType == typeof(ValueType)  ? ((dynamic) value).ToString(CultureInfo.InvariantCulture) : value.ToString());
+                                row.Add(!(value is string) && mapping.PropertyType.IsValueType ? ((dynamic) value).ToString(CultureInfo.InvariantCulture) : value.ToString());
                         }
                         catch (Exception)
-                        { }
+                        {
+                            // A failed column is written empty, so later columns keep their place.
+                            row.Add(string.Empty);
+                        }
                     }
 
                     result.Add(row);
