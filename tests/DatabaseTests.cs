@@ -4,6 +4,7 @@ using System.Linq;
 using Ixsarix.Pegasus.Data.Database;
 using Ixsarix.Pegasus.Data.Dto;
 using Ixsarix.Pegasus.Data.Entity;
+using uneX.Hurricane;
 using Xunit;
 
 namespace Ixsarix.Pegasus.Tests {
@@ -41,13 +42,16 @@ namespace Ixsarix.Pegasus.Tests {
                 context.Worlds.Add( new World { Id = 1 , Name = "plaza" , LastChange = DateTime.Today } );
                 return context.SaveChanges();
             } ) );
-            Assert.Equal( 0 , repository.Do<int>( context => {
+            Assert.Throws<InvalidOperationException>( () => repository.Do<int>( context => {
                 context.Worlds.Add( new World { Id = 2 , Name = "pepper" , LastChange = DateTime.Today } );
                 context.SaveChanges();
+                context.Worlds.Add( new World { Id = 3 , Name = "desert" , LastChange = DateTime.Today } );
                 throw new InvalidOperationException();
             } ) );
+            repository.Dispose();
 
             Assert.Equal( new[] { "plaza" } , new DataRepository<SqliteIxsarixDatabaseContext>().Get<World>().Select( world => world.Name ).ToArray() );
+            Assert.NotSame( IoC.Get<IIxsarixDatabaseContext>( true ) , IoC.Get<IIxsarixDatabaseContext>( true ) );
         }
     }
 }

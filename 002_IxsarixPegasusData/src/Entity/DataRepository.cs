@@ -11,7 +11,7 @@ namespace Ixsarix.Pegasus.Data.Entity
     /// Wraps a single context instance of type T, creates it itself and runs work inside database
     /// transactions on it.
     /// </summary>
-    public class DataRepository<T> where T : DbContext, IDisposable
+    public class DataRepository<T> : IDisposable where T : DbContext, IDisposable
     {
         private readonly T _context;
         /// <summary>
@@ -111,8 +111,8 @@ namespace Ixsarix.Pegasus.Data.Entity
         }
 
         /// <summary>
-        /// Any exception thrown by the action is swallowed after rollback, and the caller gets
-        /// default(TResult): null, zero or false.
+        /// Any exception thrown by the action is passed on to the caller after rollback; the
+        /// changes it left in the change tracker are dropped.
         /// </summary>
         private TResult Transaction<TResult>(Func<T, DbContextTransaction, TResult> action)
         {
@@ -127,6 +127,11 @@ namespace Ixsarix.Pegasus.Data.Entity
                 catch (Exception)
                 {
                     transaction.Rollback();
+                    foreach (var entry in _context.ChangeTracker.Entries().ToList())
+                    {
+                        entry.State = EntityState.Detached;
+                    }
+                    throw;
                 }
             }
 
@@ -140,8 +145,14 @@ namespace Ixsarix.Pegasus.Data.Entity
         /// </summary>
         public void Dispose()
         {
-            _context?.SaveChanges();
-            _context?.Dispose();
+            try
+            {
+                _context?.SaveChanges();
+            }
+            finally
+            {
+                _context?.Dispose();
+            }
         }
 
         #endregion IDisposable Implementation

@@ -6,9 +6,10 @@ using uneX.Hurricane.Attributes;
 namespace Ixsarix.Pegasus.Data.Entity
 {
     /// <summary>
-    /// Registered as the singleton default implementation of IIxsarixDatabaseContext.
+    /// Registered as the default implementation of IIxsarixDatabaseContext, a new context for
+    /// each caller.
     /// </summary>
-    [DefaultImplementationOf(Type = typeof(IIxsarixDatabaseContext), InstanceType = InstanceType.Singleton)]
+    [DefaultImplementationOf(Type = typeof(IIxsarixDatabaseContext), InstanceType = InstanceType.Instance)]
     public class IxsarixDatabaseContext : DbContext, IIxsarixDatabaseContext
     {
         static IxsarixDatabaseContext()

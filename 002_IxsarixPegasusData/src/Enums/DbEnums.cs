@@ -67,7 +67,7 @@ namespace Ixsarix.Pegasus.Data.Enums
         First = 0x00,
         Second = 0x01,
         Third = 0x02,
-        Fourth = 0x04
+        Fourth = 0x03
     }
 
     /// <summary>
