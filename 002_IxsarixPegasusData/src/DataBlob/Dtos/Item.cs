@@ -799,8 +799,9 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
                 // The declared size, then the inventory entries as read.
                 buffer = buffer.AppendBytes(BitConverter.GetBytes(this.InventoryDataSize));
                 ofs += 2;
-                buffer = buffer.AppendBytes(this.InventoryData ?? new byte[0]);
-                ofs += this.InventoryData?.Length ?? 0;
+                var inventoryData = this.InventoryData ?? new byte[0];
+                buffer = buffer.AppendBytes(inventoryData);
+                ofs += inventoryData.Length;
             }
             // For inventory items with a stack under 2, bit 0x04 is cleared in the header byte
             // already written.

@@ -361,13 +361,16 @@ namespace Ixsarix.Pegasus.Data.DefinitionDatabase.Maps
                                 value = mapping.PreMapBackProcessorAction(value.ToString(), dataObject);
                             }
 
-                            // Floating types are written with three decimals in invariant culture,
-                            // for example 1.5f becomes "1.500", unless a rewrite already made the
-                            // text. Other value types are written in invariant culture too.
-                            if (!(value is string) && (mapping.PropertyType == typeof(float) || mapping.PropertyType == typeof(double) || mapping.PropertyType == typeof(decimal)))
+                            // Text, whether a string property or made by a rewrite, is written as it
+                            // is. Floating types are written with three decimals in invariant
+                            // culture, for example 1.5f becomes "1.500"; other value types are
+                            // written in invariant culture too.
+                            if (value is string text)
+                                row.Add(text);
+                            else if (mapping.PropertyType == typeof(float) || mapping.PropertyType == typeof(double) || mapping.PropertyType == typeof(decimal))
                                 row.Add(((dynamic) value).ToString("0.000", CultureInfo.InvariantCulture));
                             else
-                                row.Add(!(value is string) && mapping.PropertyType.IsValueType ? ((dynamic) value).ToString(CultureInfo.InvariantCulture) : value.ToString());
+                                row.Add(mapping.PropertyType.IsValueType ? ((dynamic) value).ToString(CultureInfo.InvariantCulture) : value.ToString());
                         }
                         catch (Exception)
                         {
