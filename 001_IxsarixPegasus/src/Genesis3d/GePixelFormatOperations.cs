@@ -45,7 +45,7 @@ namespace Ixsarix.Pegasus.Genesis3d {
         /// in inData.
         /// </summary>
         public void GetRgba( byte[] inData , int index , out byte R , out byte G , out byte B , out byte A ) {
-            int tmp = 0;
+            int pixel;
             byte[] chunk = new byte[4];
             for ( int j = 0; j < BytesPerPel; j++ ) {
                 // Bytes are right-aligned in a 4-byte buffer, so a 2-byte pixel fills chunk[2] and
@@ -55,19 +55,19 @@ namespace Ixsarix.Pegasus.Genesis3d {
             // Pixels under 4 bytes are assembled high byte first, for example bytes 12 34 become
             // 0x1234. 4-byte pixels are assembled low byte first.
             if ( BytesPerPel != 4) {
-                tmp = (chunk[0] << 24) + (chunk[1] << 16) + (chunk[2] << 8) + chunk[3];
+                pixel = (chunk[0] << 24) + (chunk[1] << 16) + (chunk[2] << 8) + chunk[3];
             } else {
-                tmp = (chunk[3] << 24) + (chunk[2] << 16) + (chunk[1] << 8) + chunk[0];
+                pixel = (chunk[3] << 24) + (chunk[2] << 16) + (chunk[1] << 8) + chunk[0];
             }
 
-            R = ExtractChannel( tmp , RMask , RShift );
+            R = ExtractChannel( pixel , RMask , RShift );
             // Byte arithmetic wraps modulo 256, so an Add of 255 on a zero channel yields 255.
             R = (byte)(R + RAdd);
-            G = ExtractChannel( tmp , GMask , GShift );
+            G = ExtractChannel( pixel , GMask , GShift );
             G = (byte)(G + GAdd);
-            B = ExtractChannel( tmp , BMask , BShift );
+            B = ExtractChannel( pixel , BMask , BShift );
             B = (byte)(B + BAdd);
-            A = ExtractChannel( tmp , AMask , AShift );
+            A = ExtractChannel( pixel , AMask , AShift );
             A = (byte)(A + AAdd);
         }
 

@@ -1,3 +1,4 @@
+using System;
 using System.Diagnostics;
 using System.IO;
 using uneX.Hurricane.Entities;
@@ -29,7 +30,7 @@ namespace Ixsarix.Pegasus.Manager {
 
         public string Name { get; private set; }
 
-        public System.IntPtr Handle { get; private set; }
+        public IntPtr Handle { get; private set; }
 
         public Process Process { get; private set; }
 

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Net;
 using uneX.Hurricane.Extensions;
 
@@ -31,7 +32,7 @@ namespace Ixsarix.Pegasus.ThirdpartyApis {
         /// Blocks on a synchronous download and returns one item per entry in the reply. Network
         /// failures propagate from WebClient.
         /// </summary>
-        public System.Collections.Generic.IEnumerable<ThnItem> QueryItem( string searchString ) {
+        public IEnumerable<ThnItem> QueryItem( string searchString ) {
             // The search string is escaped as query data, so reserved characters reach the server as typed.
             string address = @"http://" + _serverAddress + string.Format( QueryString , Uri.EscapeDataString( searchString ) );
 
@@ -48,13 +49,13 @@ namespace Ixsarix.Pegasus.ThirdpartyApis {
                     throw new InvalidOperationException( error );
                 }
 
-                System.Collections.Generic.List<ThnItem> parsedData = new System.Collections.Generic.List<ThnItem>();
+                List<ThnItem> parsedData = new List<ThnItem>();
 
                 // Entries are separated by "#;#". Empty pieces are dropped.
                 foreach ( string splitEntry in text.Split( new [] {"#;#"} , StringSplitOptions.RemoveEmptyEntries ) ) {
                     // The header entry carries no item and is skipped, compared
                     // case-insensitively.
-                    if ( splitEntry.ToLower().StartsWith( "THN Items DB".ToLower() ) == true ) {
+                    if ( splitEntry.ToLower().StartsWith( "THN Items DB".ToLower() ) ) {
                         continue;
                     }
 
