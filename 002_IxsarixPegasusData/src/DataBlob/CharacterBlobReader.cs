@@ -10,8 +10,8 @@ namespace Ixsarix.Pegasus.Data.DataBlob
 
     public class CharacterBlobReader : ICharacterBlobReader
     {
-        public int CharacterBlobVersion = 250;
-        public int MinimalCharacterBlobVersion = 17;
+        public int CharacterBlobVersion = BlobConstants.CSBUFFERVERSION;
+        public int MinimalCharacterBlobVersion = BlobConstants.CSBUFFERVERSIONMIN;
 
         public CharacterBlobInformation Read(byte[] data, bool throwExOnIllegalVersion = true)
         {
@@ -23,7 +23,7 @@ namespace Ixsarix.Pegasus.Data.DataBlob
                 switch (blobChunk.Type)
                 {
                     // Header
-                    case 1: 
+                    case BlobConstants.BUFFERCHUNK_HEADER:
                     {
                         characterInformation.Header.Read(blobChunk);
                         if (characterInformation.Header.Version > CharacterBlobVersion && throwExOnIllegalVersion)
@@ -38,20 +38,20 @@ namespace Ixsarix.Pegasus.Data.DataBlob
                         break;
                     }
                     // Energy
-                    case 2:
+                    case BlobConstants.BUFFERCHUNK_ENERGY:
                         characterInformation.Energies.Read(blobChunk);
                         break;
                     // Normal Skills
-                    case 3:
+                    case BlobConstants.BUFFERCHUNK_SKILL:
                         characterInformation.Skills.Read(blobChunk);
                         break;
                     // Special Skills
-                    case 4:
+                    case BlobConstants.BUFFERCHUNK_SUBSKILL:
                         characterInformation.SubSkills.Read(blobChunk);
                         break;
                     // Inventory
-                    case 5:
-                        if (characterInformation.Header.Version > 251)
+                    case BlobConstants.BUFFERCHUNK_INV:
+                        if (characterInformation.Header.Version > BlobConstants.CSBUFFERVERSION4)
                         {
                             characterInformation.Inventory.Items = new Item[0];
                             characterInformation.Inventory.ItemCount = 0;
@@ -62,8 +62,8 @@ namespace Ixsarix.Pegasus.Data.DataBlob
                         }
                         break;
                     // Actor Slots
-                    case 6:
-                        if (characterInformation.Header.Version > 251)
+                    case BlobConstants.BUFFERCHUNK_SLOTS:
+                        if (characterInformation.Header.Version > BlobConstants.CSBUFFERVERSION4)
                         {
                             characterInformation.Slots.Slots = new Slot[0];
                             characterInformation.Slots.SlotCount = 0;
@@ -75,28 +75,28 @@ namespace Ixsarix.Pegasus.Data.DataBlob
 
                         break;
                     // Build
-                    case 7:
+                    case BlobConstants.BUFFERCHUNK_BUILD:
                         characterInformation.Build.Read(blobChunk);
                         break;
                     // Misc
-                    case 8:
+                    case BlobConstants.BUFFERCHUNK_MISC:
                         characterInformation.Misc.Read(blobChunk);
                         break;
                     // Faction
-                    case 9:
+                    case BlobConstants.BUFFERCHUNK_FRACTION:
                         characterInformation.Faction.Read(blobChunk);
                         break;
                     // TempEffects
-                    case 10:
+                    case BlobConstants.BUFFERCHUNK_TEMPEFFECT:
                         characterInformation.TempEffects.Read(blobChunk);
                         break;
                     // Missions
-                    case 11:
+                    case BlobConstants.BUFFERCHUNK_MISSIONS:
                         characterInformation.Missions.Read(blobChunk);
                         break;
                     // Go Guardian
-                    case 12:
-                        if (characterInformation.Header.Version > 251)
+                    case BlobConstants.BUFFERCHUNK_GOGO:
+                        if (characterInformation.Header.Version > BlobConstants.CSBUFFERVERSION4)
                         {
                             characterInformation.GoGuardian.Slots = new Slot[0];
                             characterInformation.GoGuardian.SlotCount = 0;
@@ -107,17 +107,17 @@ namespace Ixsarix.Pegasus.Data.DataBlob
                         }
                         break;
                     // End
-                    case 13:
+                    case BlobConstants.BUFFERCHUNK_ENDCHECK:
                         characterInformation.EndCheck.Read(blobChunk);
                         var b = characterInformation.EndCheck.Write().Data;
                         var n = blobChunk.Data.ToArray();
                         var equal = n.IsEqual(b);
                         break;
                     // Reserved
-                    case 254:
+                    case BlobConstants.BUFFERCHUNK_STARTUPCOMPLEX:
                         break;
 
-                    case 255:
+                    case BlobConstants.BUFFERCHUNK_STARTUP:
                         break;
                 }
             }

@@ -5,7 +5,7 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
 {
     public class CharacterBuildChunk : ICharacterChunkDto
     {
-        public byte ChunkType => 7;
+        public byte ChunkType => BlobConstants.BUFFERCHUNK_BUILD;
 
         public byte Type { get; set; }
         public float TimeLeft { get; set; }

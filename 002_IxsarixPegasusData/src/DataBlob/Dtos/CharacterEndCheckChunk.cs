@@ -2,7 +2,7 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
 {
     public class CharacterEndcheckChunk : ICharacterChunkDto
     {
-        public byte ChunkType => 13;
+        public byte ChunkType => BlobConstants.BUFFERCHUNK_ENDCHECK;
 
         public void Read(CharacterChunk characterChunk)
         {

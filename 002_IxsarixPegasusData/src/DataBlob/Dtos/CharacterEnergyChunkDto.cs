@@ -6,7 +6,7 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
 {
     public class CharacterEnergyChunkDto : ICharacterChunkDto
     {
-        public byte ChunkType => 2;
+        public byte ChunkType => BlobConstants.BUFFERCHUNK_ENERGY;
 
         public ushort Head { get; set; }
         public ushort Torso { get; set; }

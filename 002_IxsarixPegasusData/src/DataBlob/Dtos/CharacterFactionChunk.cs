@@ -10,7 +10,7 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
     /// </summary>
     public class CharacterFactionChunk : ICharacterChunkDto
     {
-        public byte ChunkType => 0x09;
+        public byte ChunkType => BlobConstants.BUFFERCHUNK_FRACTION;
 
         public ushort CurrentFaction { get; set; }
         public Faction[] Factions { get; set; }

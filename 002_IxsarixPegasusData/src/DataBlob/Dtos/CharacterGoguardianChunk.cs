@@ -10,7 +10,7 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
     /// </summary>
     public class CharacterGoguardianChunk : ICharacterChunkDto
     {
-        public byte ChunkType => 0x0C;
+        public byte ChunkType => BlobConstants.BUFFERCHUNK_GOGO;
         public Slot[] Slots { get; set; }
         public byte SlotCount { get; set; }
         /**
@@ -37,9 +37,9 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
                 offset++;
                 // Slot ids run from 0 to 59; a higher id's payload is stepped over. A zero length,
                 // or one reaching past the buffer end, also drops the entry.
-                if(slotIdentifier >= 60 || size - 1 > buffer.Length - offset || size <= 0)
+                if(slotIdentifier >= BlobConstants.FCS_MAXSLOTS || size - 1 > buffer.Length - offset || size <= 0)
                 {
-                    if (slotIdentifier >= 60 && size > 0)
+                    if (slotIdentifier >= BlobConstants.FCS_MAXSLOTS && size > 0)
                     {
                         offset += size - 1;
                     }
@@ -54,7 +54,7 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
                 // its last byte stays zero.
                 var payload = new byte[size];
                 System.Array.Copy(buffer, offset, payload, 0, size - 1);
-                slot.Item.ReadSubChunk(payload, (ushort)(size));
+                slot.Item.ReadSubChunk(payload, size);
                 offset += size - 1;
                 slots.Add(slot);
             }

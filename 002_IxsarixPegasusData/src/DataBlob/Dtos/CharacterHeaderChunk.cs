@@ -8,7 +8,7 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
     /// </summary>
     public class CharacterHeaderChunk : ICharacterChunkDto
     {
-        public byte ChunkType => 0x01;
+        public byte ChunkType => BlobConstants.BUFFERCHUNK_HEADER;
         public byte Version { get; set; }
         public byte CharacterType { get; set; }
         public int CharacterIdentifier { get; set; }
@@ -29,7 +29,7 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
             offset += 2;
 
             //we support < 252 and > 252
-            if (Version < 0xFC)
+            if (Version < BlobConstants.CSBUFFERVERSION3)
             {
                 // A buffer too short for a field returns early, leaving that field and the later
                 // ones at their prior values.
@@ -62,7 +62,7 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
 
             // Version is always written as 0xFA, which is below 0xFC, so the character id is
             // always included and the chunk is always 10 bytes.
-            buffer = buffer.AppendByte((byte)0xFA);
+            buffer = buffer.AppendByte((byte)BlobConstants.CSBUFFERVERSION);
             offset++;
             buffer = buffer.AppendByte(CharacterType);
             offset++;

@@ -13,7 +13,7 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
     {
         public Item[] Items { get; set; }
         public ushort ItemCount { get; set; }
-        public byte ChunkType => 0x05;
+        public byte ChunkType => BlobConstants.BUFFERCHUNK_INV;
         /**
          * read inventory chunk (0x05)
          */

@@ -12,7 +12,7 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
     /// </summary>
     public class CharacterMiscChunk : ICharacterChunkDto
     {
-        public byte ChunkType => 0x08;
+        public byte ChunkType => BlobConstants.BUFFERCHUNK_MISC;
         public byte ActiveSlot { get; set; }
         public int Money { get; set; }
         public ushort LastCommandId { get; set; }

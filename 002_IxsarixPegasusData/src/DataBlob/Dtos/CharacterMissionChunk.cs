@@ -8,7 +8,7 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
     /// </summary>
     public class CharacterMissionChunk : ICharacterChunkDto
     {
-        public byte ChunkType => 0x0B;
+        public byte ChunkType => BlobConstants.BUFFERCHUNK_MISSIONS;
         public byte MissionCount { get; set; }
         /**
          * read mission chunk (0x0b)

@@ -11,7 +11,7 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
     /// </summary>
     public class CharacterSkillChunkDto : ICharacterChunkDto
     {
-        public byte ChunkType => 0x03;
+        public byte ChunkType => BlobConstants.BUFFERCHUNK_SKILL;
 
         public Skill[] Skills { get; set; }
         public byte SkillCount { get; set; }

@@ -11,7 +11,7 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
     {
         public Slot[] Slots { get; set; }
         public byte SlotCount { get; set; }
-        public byte ChunkType => 0x06;
+        public byte ChunkType => BlobConstants.BUFFERCHUNK_SLOTS;
 
         /**
          * read slot chunk (0x06)
@@ -24,7 +24,7 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
             offset++;
             // Slots is always 60 entries indexed by slot id, and absent slots stay null. Writing
             // it back therefore emits 60 entries.
-            var slots = new Slot[60];
+            var slots = new Slot[BlobConstants.FCS_MAXSLOTS];
             for (var i = 0; i < SlotCount; i++)
             {
                 if (buffer.Length - offset < 3)
@@ -36,7 +36,7 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
                 byte slotIdentifier = buffer[offset];
                 offset++;
                 // Ids of 60 and above are skipped with their flags and sub-chunk bytes.
-                if(slotIdentifier >= 60)
+                if(slotIdentifier >= BlobConstants.FCS_MAXSLOTS)
                 {
                     if (size > 0)
                     {

@@ -12,7 +12,7 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
     {
         public SubSkill[] SubSkills { get; set; }
         public byte SubSkillCount { get; set; }
-        public byte ChunkType => 0x04;
+        public byte ChunkType => BlobConstants.BUFFERCHUNK_SUBSKILL;
 
 
         /**

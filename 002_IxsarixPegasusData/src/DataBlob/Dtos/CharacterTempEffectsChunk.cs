@@ -14,7 +14,7 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
     {
         public TempEffect[] TempEffects { get; set; }
 
-        public byte ChunkType { get { return 0x0A; } }
+        public byte ChunkType { get { return BlobConstants.BUFFERCHUNK_TEMPEFFECT; } }
 
         /// <summary>
         /// Parses records until fewer than eight bytes remain. A length prefix under 4, or a target

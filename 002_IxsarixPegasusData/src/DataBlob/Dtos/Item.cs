@@ -27,7 +27,7 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
         /// <summary>
         /// Bit 0x08 marks the presence of the inventory-data section.
         /// </summary>
-        public bool IsInventoryItem { get { return (ClassFlags & 8) != 0; } }
+        public bool IsInventoryItem { get { return (ClassFlags & BlobConstants.ITEMCLASS_INVENTORY) != 0; } }
         public ushort SpecialDataSize { get; set; }
         public ushort InventoryDataSize { get; set; }
         /// <summary>
@@ -66,27 +66,27 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
                 this.ClassFlags = 0;
                 return;
             }
-            if ((cflags & 0x80) != 0)
+            if ((cflags & BlobConstants.ITEMCLASS_ADDITIONALFLAGS) != 0)
             {
                 if(bufsize > 0)
                 {
                     this.AdditionalFlags = subChunk[a];
                     --bufsize;
                     ++a;
-                    this.ClassFlags |= 0x80;
+                    this.ClassFlags |= BlobConstants.ITEMCLASS_ADDITIONALFLAGS;
                 }
             }
             // Unlike the other sections, this one does not decrement bufsize.
-            if ((cflags & 0x01) != 0)
+            if ((cflags & BlobConstants.ITEMCLASS_LOAD) != 0)
             {
                 if (bufsize > 0)
                 {
                     this.Load = subChunk[a];
                     ++a;
-                    this.ClassFlags |= 0x01;
+                    this.ClassFlags |= BlobConstants.ITEMCLASS_LOAD;
                 }
             }
-            if ((cflags & 0x02) != 0)
+            if ((cflags & BlobConstants.ITEMCLASS_QUALIFIER) != 0)
             {
                 if (bufsize > 0)
                 {
@@ -105,20 +105,20 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
                             ++a;
                         }
                     }
-                    this.ClassFlags |= 0x02;
+                    this.ClassFlags |= BlobConstants.ITEMCLASS_QUALIFIER;
                 }
             }
-            if ((cflags & 0x10) != 0)
+            if ((cflags & BlobConstants.ITEMCLASS_GFXMODS) != 0)
             {
                 if (bufsize > 0 && a < subChunk.Length)
                 {
                     this.GfxModFlags = subChunk[a];
                     --bufsize;
                     ++a;
-                    this.ClassFlags |= 0x10;
+                    this.ClassFlags |= BlobConstants.ITEMCLASS_GFXMODS;
                 }
             }
-            if ((cflags & 0x40) != 0)
+            if ((cflags & BlobConstants.ITEMCLASS_MODS) != 0)
             {
                 if (bufsize > 0)
                 {
@@ -141,12 +141,12 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
                                 a += 2;
                                 bufsize -= 2;
                             }
-                            this.ClassFlags |= 0x40;
+                            this.ClassFlags |= BlobConstants.ITEMCLASS_MODS;
                         }
                     }
                 }
             }
-            if ((cflags & 0x20) != 0)
+            if ((cflags & BlobConstants.ITEMCLASS_SPECIAL) != 0)
             {
                 // The special-data block is a ushort total followed by entries of type byte, size
                 // byte and payload. The loop ends on a zero type, a zero size, too few bytes or
@@ -187,7 +187,7 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
                             }
                             switch (dataType)
                             {
-                                case 1:
+                                case BlobConstants.ITEMSPECIAL_WEAPON:
                                     var wp = new ItemSpecialWeaponData()
                                     {
                                         Type = dataType,
@@ -201,7 +201,7 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
                                     --bufsize;
                                     specialData.Add(wp);
                                     break;
-                                case 2:
+                                case BlobConstants.ITEMSPECIAL_APPKEY:
                                     var appKeyData = new ItemSpecialAppKeyData();
                                     appKeyData.Type = dataType;
                                     appKeyData.StructSize = dataSize;
@@ -210,7 +210,7 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
                                     bufsize -= 4;
                                     specialData.Add(appKeyData);
                                     break;
-                                case 3:
+                                case BlobConstants.ITEMSPECIAL_QUESTITEM:
                                     var questData = new ItemSpecialQuestData();
                                     questData.Type = dataType;
                                     questData.StructSize = dataSize;
@@ -222,7 +222,7 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
                                     bufsize -= 2;
                                     specialData.Add(questData);
                                     break;
-                                case 4:
+                                case BlobConstants.ITEMSPECIAL_CLANKEY:
                                     var clanKeyData = new ItemSpecialClanKeyData();
                                     clanKeyData.Type = dataType;
                                     clanKeyData.StructSize = dataSize;
@@ -236,7 +236,7 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
                                     bufsize -= 4;
                                     specialData.Add(clanKeyData);
                                     break;
-                                case 5:
+                                case BlobConstants.ITEMSPECIAL_BLUEPRINT:
                                     var bluePrintData = new ItemSpecialBluePrintData();
                                     bluePrintData.Type = dataType;
                                     bluePrintData.StructSize = dataSize;
@@ -253,7 +253,7 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
                                     }
                                     specialData.Add(bluePrintData);
                                     break;
-                                case 6:
+                                case BlobConstants.ITEMSPECIAL_CREDITCARD:
                                     var creditCardData = new ItemSpecialCreditCardData();
                                     creditCardData.Type = dataType;
                                     creditCardData.StructSize = dataSize;
@@ -265,7 +265,7 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
                                     bufsize -= 4;
                                     specialData.Add(creditCardData);
                                     break;
-                                case 7:
+                                case BlobConstants.ITEMSPECIAL_SUBCLANKEY:
                                     var subClanData = new ItemSpecialSubClanKeyData();
                                     subClanData.Type = dataType;
                                     subClanData.StructSize = dataSize;
@@ -277,7 +277,7 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
                                     bufsize -= 4;
                                     specialData.Add(subClanData);
                                     break;
-                                case 8:
+                                case BlobConstants.ITEMSPECIAL_VEHICLEKEY:
                                     var vehicleKeyData = new ItemSpecialVehicleKeyData();
                                     vehicleKeyData.Type = dataType;
                                     vehicleKeyData.StructSize = dataSize;
@@ -289,7 +289,7 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
                                     bufsize -= 4;
                                     specialData.Add(vehicleKeyData);
                                     break;
-                                case 9:
+                                case BlobConstants.ITEMSPECIAL_ITEMFRACTION:
                                     var itemFractionData = new ItemSpecialItemFractionData();
                                     itemFractionData.Type = dataType;
                                     itemFractionData.StructSize = dataSize;
@@ -301,7 +301,7 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
                                     --bufsize;
                                     specialData.Add(itemFractionData);
                                     break;
-                                case 10:
+                                case BlobConstants.ITEMSPECIAL_CONSTRUCTOR:
                                     var constructorData = new ItemSpecialConstructorData();
                                     constructorData.Type = dataType;
                                     constructorData.StructSize = dataSize;
@@ -310,7 +310,7 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
                                     bufsize -= 4;
                                     specialData.Add(constructorData);
                                     break;
-                                case 11:
+                                case BlobConstants.ITEMSPECIAL_DOGTAG:
                                     var dogTagData = new ItemSpecialDogTagData();
                                     dogTagData.Type = dataType;
                                     dogTagData.StructSize = dataSize;
@@ -328,7 +328,7 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
                                     --bufsize;
                                     specialData.Add(dogTagData);
                                     break;
-                                case 12:
+                                case BlobConstants.ITEMSPECIAL_TAGGEDITEM:
                                     var taggedData = new ItemSpecialTaggedItemData();
                                     taggedData.Type = dataType;
                                     taggedData.StructSize = dataSize;
@@ -337,7 +337,7 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
                                     bufsize -= 2;
                                     // The name takes the rest of the entry, capped at 32.
                                     var nameSize = Math.Max(0, dataSize - 4);
-                                    if (nameSize < 32)
+                                    if (nameSize < BlobConstants.MAXNAMESIZE)
                                     {
                                         taggedData.Name = Encoding.ASCII.GetString(subChunk, a, Math.Max(0, Math.Min(nameSize, subChunk.Length - a)));
                                         a += nameSize;
@@ -345,13 +345,13 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
                                     }
                                     else
                                     {
-                                        taggedData.Name = Encoding.ASCII.GetString(subChunk, a, Math.Max(0, Math.Min(32, subChunk.Length - a)));
-                                        a += 32;
-                                        bufsize -= 32;
+                                        taggedData.Name = Encoding.ASCII.GetString(subChunk, a, Math.Max(0, Math.Min(BlobConstants.MAXNAMESIZE, subChunk.Length - a)));
+                                        a += BlobConstants.MAXNAMESIZE;
+                                        bufsize -= BlobConstants.MAXNAMESIZE;
                                     }
                                     specialData.Add(taggedData);
                                     break;
-                                case 13:
+                                case BlobConstants.ITEMSPECIAL_INSCRIPTION:
                                     var inscriptionData = new ItemSpecialInscriptionData();
                                     inscriptionData.Type = dataType;
                                     inscriptionData.StructSize = dataSize;
@@ -360,7 +360,7 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
                                     bufsize -= 4;
                                     specialData.Add(inscriptionData);
                                     break;
-                                case 14:
+                                case BlobConstants.ITEMSPECIAL_TRACKED:
                                     var trackedData = new ItemSpecialTrackedData();
                                     trackedData.Type = dataType;
                                     trackedData.StructSize = dataSize;
@@ -377,7 +377,7 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
                                     trackedData.UniqueIdentifierData = identifierData.ToArray();
                                     specialData.Add(trackedData);
                                     break;
-                                case 15:
+                                case BlobConstants.ITEMSPECIAL_GUID:
                                     var guidData = new ItemSpecialGuidData();
                                     guidData.Type = dataType;
                                     guidData.StructSize = dataSize;
@@ -391,7 +391,7 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
                                     bufsize -= 16;
                                     specialData.Add(guidData);
                                     break;
-                                case 16:
+                                case BlobConstants.ITEMSPECIAL_ORIGIN:
                                     var originData = new ItemSpecialOriginData();
                                     originData.Type = dataType;
                                     originData.StructSize = dataSize;
@@ -413,10 +413,10 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
                     }
                     bufsize -= specialDataEnd - a;
                     a = specialDataEnd;
-                    this.ClassFlags |= 0x20;
+                    this.ClassFlags |= BlobConstants.ITEMCLASS_SPECIAL;
                 }
             }
-            if ((cflags & 0x08) != 0)
+            if ((cflags & BlobConstants.ITEMCLASS_INVENTORY) != 0)
             {
                 // Walks the inventory entries only to step past them. Each entry is a size byte
                 // plus that many bytes, 2 up to itemSize. An invalid entry clears bit 0x08 before
@@ -442,35 +442,31 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
                             {
                                 a += entrySize;
                                 bufsize -= entrySize;
-                                remaining -= (byte)entrySize;
+                                remaining -= entrySize;
                             }
                             else
                             {
-                                var classFlag = (int)this.ClassFlags;
-                                classFlag &= -9;
-                                this.ClassFlags = (byte)classFlag;
+                                this.ClassFlags = (byte)(this.ClassFlags & ~BlobConstants.ITEMCLASS_INVENTORY);
                                 break;
                             }
                         }
                     }
                     this.InventoryData = subChunk.AsSpan(inventoryDataOfs, Math.Min(a, subChunk.Length) - inventoryDataOfs).ToArray();
-                    this.ClassFlags |= 0x08;
+                    this.ClassFlags |= BlobConstants.ITEMCLASS_INVENTORY;
                 }
             }
-            if ((cflags & 0x04) != 0)
+            if ((cflags & BlobConstants.ITEMCLASS_ITEMGROUP) != 0)
             {
                 if (bufsize >= 4 && a + 4 <= subChunk.Length)
                 {
                     this.StackSize = BitConverter.ToInt32(subChunk, a);
                     bufsize -= 4;
                     a += 4;
-                    this.ClassFlags |= 0x04;
+                    this.ClassFlags |= BlobConstants.ITEMCLASS_ITEMGROUP;
                     // Stacks outside 2..65535 are read but keep bit 0x04 cleared.
                     if (this.StackSize < 2 || this.StackSize > 65535)
                     {
-                        var classFlag = (int)this.ClassFlags;
-                        classFlag &= -5;
-                        this.ClassFlags = (byte)classFlag;
+                        this.ClassFlags = (byte)(this.ClassFlags & ~BlobConstants.ITEMCLASS_ITEMGROUP);
                     }
                 }
             }
@@ -484,21 +480,21 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
         {
             switch (dataType)
             {
-                case 1: return 2;
-                case 2: return 4;
-                case 3: return 6;
-                case 4: return 8;
-                case 5: return 4;
-                case 6: return 8;
-                case 7: return 8;
-                case 8: return 8;
-                case 9: return 3;
-                case 10: return 4;
-                case 11: return 7;
-                case 12: return 2;
-                case 13: return 4;
-                case 14: return 12;
-                case 16: return 5;
+                case BlobConstants.ITEMSPECIAL_WEAPON: return 2;
+                case BlobConstants.ITEMSPECIAL_APPKEY: return 4;
+                case BlobConstants.ITEMSPECIAL_QUESTITEM: return 6;
+                case BlobConstants.ITEMSPECIAL_CLANKEY: return 8;
+                case BlobConstants.ITEMSPECIAL_BLUEPRINT: return 4;
+                case BlobConstants.ITEMSPECIAL_CREDITCARD: return 8;
+                case BlobConstants.ITEMSPECIAL_SUBCLANKEY: return 8;
+                case BlobConstants.ITEMSPECIAL_VEHICLEKEY: return 8;
+                case BlobConstants.ITEMSPECIAL_ITEMFRACTION: return 3;
+                case BlobConstants.ITEMSPECIAL_CONSTRUCTOR: return 4;
+                case BlobConstants.ITEMSPECIAL_DOGTAG: return 7;
+                case BlobConstants.ITEMSPECIAL_TAGGEDITEM: return 2;
+                case BlobConstants.ITEMSPECIAL_INSCRIPTION: return 4;
+                case BlobConstants.ITEMSPECIAL_TRACKED: return 12;
+                case BlobConstants.ITEMSPECIAL_ORIGIN: return 5;
                 default: return 0;
             }
         }
@@ -519,17 +515,17 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
             int classFlagsOfs = ofs;
             ++ofs;
 
-            if ((this.ClassFlags & 0x80) != 0)
+            if ((this.ClassFlags & BlobConstants.ITEMCLASS_ADDITIONALFLAGS) != 0)
             {
                 buffer = buffer.AppendByte(this.AdditionalFlags);
                 ++ofs;
             }
-            if ((this.ClassFlags & 0x01) != 0)
+            if ((this.ClassFlags & BlobConstants.ITEMCLASS_LOAD) != 0)
             {
                 buffer = buffer.AppendByte(this.Load);
                 ++ofs;
             }
-            if ((this.ClassFlags & 0x02) != 0)
+            if ((this.ClassFlags & BlobConstants.ITEMCLASS_QUALIFIER) != 0)
             {
                 buffer = buffer.AppendByte(this.QualifierCount);
                 ++ofs;
@@ -539,12 +535,12 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
                     ++ofs;
                 }
             }
-            if ((this.ClassFlags & 0x10) != 0)
+            if ((this.ClassFlags & BlobConstants.ITEMCLASS_GFXMODS) != 0)
             {
                 buffer = buffer.AppendByte(this.GfxModFlags);
                 ++ofs;
             }
-            if ((this.ClassFlags & 0x40) != 0)
+            if ((this.ClassFlags & BlobConstants.ITEMCLASS_MODS) != 0)
             {
                 var modCount = this.ModCount;
                 buffer = buffer.AppendByte(modCount);
@@ -561,7 +557,7 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
                     ofs += 2;
                 }
             }
-            if ((this.ClassFlags & 0x20) != 0)
+            if ((this.ClassFlags & BlobConstants.ITEMCLASS_SPECIAL) != 0)
             {
                 buffer = buffer.AppendBytes(BitConverter.GetBytes(this.SpecialDataSize));
                 // Placeholder for the special-data total, patched after the payload is built.
@@ -583,7 +579,7 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
                         switch (specialItem.Type)
                         {
                             //WEAPON
-                            case 1:
+                            case BlobConstants.ITEMSPECIAL_WEAPON:
                                 var weaponItem = (ItemSpecialWeaponData)specialItem;
                                 chunkPayload = chunkPayload.AppendByte(weaponItem.AmmoType);
                                 ++structSize;
@@ -594,7 +590,7 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
                                 break;
 
                             //APARTMENT KEY
-                            case 2:
+                            case BlobConstants.ITEMSPECIAL_APPKEY:
                                 var appKeyItem = (ItemSpecialAppKeyData)specialItem;
                                 chunkPayload = chunkPayload.AppendBytes(BitConverter.GetBytes(appKeyItem.AppartementIdentifier));
                                 structSize += 4;
@@ -602,7 +598,7 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
                                 break;
 
                             //QUEST
-                            case 3:
+                            case BlobConstants.ITEMSPECIAL_QUESTITEM:
                                 var questItem = (ItemSpecialQuestData)specialItem;
                                 chunkPayload = chunkPayload.AppendBytes(BitConverter.GetBytes(questItem.MissionIdentifier));
                                 structSize += 4;
@@ -615,7 +611,7 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
                                 break;
 
                             //CLAN KEY
-                            case 4:
+                            case BlobConstants.ITEMSPECIAL_CLANKEY:
                                 var clanKeyItem = (ItemSpecialClanKeyData)specialItem;
                                 chunkPayload = chunkPayload.AppendBytes(BitConverter.GetBytes(clanKeyItem.ClanIdentifier));
                                 structSize += 4;
@@ -626,7 +622,7 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
                                 break;
 
                             //BLUEPRINT
-                            case 5:
+                            case BlobConstants.ITEMSPECIAL_BLUEPRINT:
                                 var bluePrintItem = (ItemSpecialBluePrintData)specialItem;
                                 // Writes only the four-byte identifier. Read tolerates the absent
                                 // reserved ushort.
@@ -636,7 +632,7 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
                                 break;
 
                             //CREDIT CARD
-                            case 6:
+                            case BlobConstants.ITEMSPECIAL_CREDITCARD:
                                 var creditItem = (ItemSpecialCreditCardData)specialItem;
                                 chunkPayload = chunkPayload.AppendBytes(BitConverter.GetBytes(creditItem.Money));
                                 structSize += 4;
@@ -647,7 +643,7 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
                                 break;
 
                             //SUB CLAN KEY
-                            case 7:
+                            case BlobConstants.ITEMSPECIAL_SUBCLANKEY:
                                 var subClanItem = (ItemSpecialSubClanKeyData)specialItem;
                                 chunkPayload = chunkPayload.AppendBytes(BitConverter.GetBytes(subClanItem.ClanIdentifier));
                                 structSize += 4;
@@ -658,7 +654,7 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
                                 break;
 
                             //VEHICLE KEY
-                            case 8:
+                            case BlobConstants.ITEMSPECIAL_VEHICLEKEY:
                                 var vehicleItem = (ItemSpecialVehicleKeyData)specialItem;
                                 chunkPayload = chunkPayload.AppendBytes(BitConverter.GetBytes(vehicleItem.VehicleIdentifier));
                                 structSize += 4;
@@ -669,7 +665,7 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
                                 break;
 
                             //ITEM FRACTION
-                            case 9:
+                            case BlobConstants.ITEMSPECIAL_ITEMFRACTION:
                                 var itemFractionItem = (ItemSpecialItemFractionData)specialItem;
                                 chunkPayload = chunkPayload.AppendBytes(BitConverter.GetBytes(itemFractionItem.ItemIdentifier));
                                 structSize += 2;
@@ -680,7 +676,7 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
                                 break;
 
                             //CONSTRUCTOR
-                            case 10:
+                            case BlobConstants.ITEMSPECIAL_CONSTRUCTOR:
                                 var constructorItem = (ItemSpecialConstructorData)specialItem;
                                 chunkPayload = chunkPayload.AppendBytes(BitConverter.GetBytes(constructorItem.CharacterIdentifier));
                                 structSize += 4;
@@ -688,7 +684,7 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
                                 break;
 
                             //DOGTAG
-                            case 11:
+                            case BlobConstants.ITEMSPECIAL_DOGTAG:
                                 var dogTagItem = (ItemSpecialDogTagData)specialItem;
                                 chunkPayload = chunkPayload.AppendBytes(BitConverter.GetBytes(dogTagItem.CharacterIdentifier));
                                 structSize += 4;
@@ -705,16 +701,16 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
                                 break;
 
                             //TAGGEDITEM
-                            case 12:
+                            case BlobConstants.ITEMSPECIAL_TAGGEDITEM:
                                 var taggedItem = (ItemSpecialTaggedItemData)specialItem;
                                 chunkPayload = chunkPayload.AppendBytes(BitConverter.GetBytes(taggedItem.TagIdentifier));
                                 structSize += 2;
                                 index += 2;
                                 string str = taggedItem.Name;
                                 // Names are cut to 32 characters, matching the cap on read.
-                                if (str.Length > 32)
+                                if (str.Length > BlobConstants.MAXNAMESIZE)
                                 {
-                                    str = str.Substring(0, 32);
+                                    str = str.Substring(0, BlobConstants.MAXNAMESIZE);
                                 }
                                 var stringBytes = ASCIIEncoding.ASCII.GetBytes(str);
                                 chunkPayload = chunkPayload.AppendBytes(stringBytes);
@@ -723,7 +719,7 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
                                 break;
 
                             //INSCRIPTION
-                            case 13:
+                            case BlobConstants.ITEMSPECIAL_INSCRIPTION:
                                 var inscriptionItem = (ItemSpecialInscriptionData)specialItem;
                                 chunkPayload = chunkPayload.AppendBytes(BitConverter.GetBytes(inscriptionItem.InscriptionIdentifier));
                                 structSize += 4;
@@ -731,7 +727,7 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
                                 break;
 
                             //TRACKED
-                            case 14:
+                            case BlobConstants.ITEMSPECIAL_TRACKED:
                                 var trackedItem = (ItemSpecialTrackedData)specialItem;
                                 chunkPayload = chunkPayload.AppendBytes(BitConverter.GetBytes(trackedItem.UniqueIdentifierData[0]));
                                 structSize += 4;
@@ -745,7 +741,7 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
                                 break;
 
                             //GUID
-                            case 15:
+                            case BlobConstants.ITEMSPECIAL_GUID:
                                 var guidItem = (ItemSpecialGuidData)specialItem;
                                 chunkPayload = chunkPayload.AppendBytes(BitConverter.GetBytes(guidItem.Data1));
                                 structSize += 4;
@@ -763,7 +759,7 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
                                 break;
 
                             //ORIGIN
-                            case 16:
+                            case BlobConstants.ITEMSPECIAL_ORIGIN:
                                 var orginItem = (ItemSpecialOriginData)specialItem;
                                 chunkPayload = chunkPayload.AppendByte(orginItem.CreatedBy);
                                 ++structSize;
@@ -780,7 +776,7 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
                         }
                         // The size byte counts the type and size bytes too. Example: a weapon
                         // entry becomes 2 + 2 = 4.
-                        chunkPayload[structSizeOfs] = (byte)((int)structSize + 2);
+                        chunkPayload[structSizeOfs] = (byte)(structSize + 2);
                     }
                     // The total is recomputed from what was written, replacing the stored
                     // SpecialDataSize.
@@ -794,7 +790,7 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
                 buffer[specialDataBufferOfs + 1] = buf[1];
                 buffer = buffer.AppendBytes(chunkPayload);
             }
-            if ((this.ClassFlags & 0x08) != 0)
+            if ((this.ClassFlags & BlobConstants.ITEMCLASS_INVENTORY) != 0)
             {
                 // The declared size, then the inventory entries as read.
                 buffer = buffer.AppendBytes(BitConverter.GetBytes(this.InventoryDataSize));
@@ -805,20 +801,16 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
             }
             // For inventory items with a stack under 2, bit 0x04 is cleared in the header byte
             // already written.
-            if (this.StackSize < 2 && (this.ClassFlags & 0x08) != 0)
+            if (this.StackSize < 2 && (this.ClassFlags & BlobConstants.ITEMCLASS_INVENTORY) != 0)
             {
-                var classFlag = (Int32)this.ClassFlags;
-                classFlag &= -5;
-                this.ClassFlags = (byte)classFlag;
+                this.ClassFlags = (byte)(this.ClassFlags & ~BlobConstants.ITEMCLASS_ITEMGROUP);
                 buffer[classFlagsOfs] = this.ClassFlags;
             }
             // A stack above 1 forces bit 0x04 and appends the stack as the last section, whatever
             // the flag held before.
             if (this.StackSize > 1)
             {
-                Int32 classFlag = (int)this.ClassFlags;
-                classFlag |= 4;
-                this.ClassFlags = (byte)classFlag;
+                this.ClassFlags |= BlobConstants.ITEMCLASS_ITEMGROUP;
                 buffer[classFlagsOfs] = this.ClassFlags;
                 buffer = buffer.AppendBytes(BitConverter.GetBytes(this.StackSize));
                 ofs += 4;
