@@ -18,13 +18,11 @@ namespace Ixsarix.Pegasus.Data.DataBlob
             if (BitConverter.ToInt32(data, 4) == 8 && BitConverter.ToInt32(data, 8) == 1036239)
             {
                 // world desc
-                var blob = new WorldBlobReader();
-                return blob.Read(data);
+                return new WorldBlobReader().Read(data);
             }
 
             // character
-            var blob1 = new CharacterBlobReader();
-            return blob1.Read(data);
+            return new CharacterBlobReader().Read(data);
         }
     }
 }

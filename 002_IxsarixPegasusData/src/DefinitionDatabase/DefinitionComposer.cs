@@ -26,8 +26,8 @@ public class DefinitionComposer : IDefinitionComposer
     private readonly DefinitionService                            _definitionService;
     private readonly IEnumerable<Type>                            _definitions;
     private readonly ConcurrentBag<ComposerContainer>             _containers = new();
-    private readonly System.Reflection.MethodInfo _changeTypeMi;
-    private readonly System.Reflection.MethodInfo _getMi;
+    private readonly System.Reflection.MethodInfo _changeTypeMethod;
+    private readonly System.Reflection.MethodInfo _getMethod;
 
     public DefinitionComposer(IVirtualFileSystem virtualFileSystem)
     {
@@ -36,11 +36,11 @@ public class DefinitionComposer : IDefinitionComposer
         _definitions = new TypeActivator<IxsarixDefinitionBase>().JustLoadTypes(true);
         // GetMethod by name alone fails with an ambiguity error if ChangeType ever gets an
         // overload, so keep it as a single method.
-        _changeTypeMi = GetType().GetMethod("ChangeType");
+        _changeTypeMethod = GetType().GetMethod("ChangeType");
         // GetByType invokes this with three arguments, so it has to resolve to Get<T>(object,
         // string, IDefinitionComposition). Adding another public generic method with more than one
         // parameter can change which method this picks.
-        _getMi = GetType().GetMethods().FirstOrDefault(x => x.GetParameters().Length > 1 && x.IsGenericMethod);
+        _getMethod = GetType().GetMethods().FirstOrDefault(x => x.GetParameters().Length > 1 && x.IsGenericMethod);
         // Containers must exist before any lookup, because GetEntries, GetEntry and GetProperties
         // only read _containers.
         Load();
@@ -82,7 +82,7 @@ public class DefinitionComposer : IDefinitionComposer
     {
         // Bridges a runtime Type to the generic Get<T>. The result is null when no record matches
         // or when a cycle is detected.
-        return (IDefinitionComposition)_getMi
+        return (IDefinitionComposition)_getMethod
             .MakeGenericMethod(dataType)
             .Invoke(this, new object[]
              {
@@ -249,7 +249,7 @@ public class DefinitionComposer : IDefinitionComposer
 
             // The first DefinitionIsTypeOf attribute decides the returned type, and any later ones
             // are ignored.
-            return _changeTypeMi
+            return _changeTypeMethod
                 .MakeGenericMethod(attribute.Type)
                 .Invoke(this, new[]
                  {
@@ -280,7 +280,7 @@ public class DefinitionComposer : IDefinitionComposer
             if (attributeObject is not DefinitionIsTypeOfAttribute attribute)
                 continue;
 
-            return _changeTypeMi
+            return _changeTypeMethod
                 .MakeGenericMethod(attribute.Type)
                 .Invoke(this, new[]
                  {
@@ -312,7 +312,7 @@ public class DefinitionComposer : IDefinitionComposer
                 // Attributes are checked in the order reflection returns them. Whichever kind
                 // comes first decides the result.
                 case DefinitionIsTypeOfAttribute isTypeOf:
-                    return _changeTypeMi
+                    return _changeTypeMethod
                         .MakeGenericMethod(isTypeOf.Type)
                         .Invoke(this, new[]
                          {
@@ -387,7 +387,7 @@ public class DefinitionComposer : IDefinitionComposer
 
             // The conversion targets the property's own declared type, not the attribute's Type.
             // Properties without DefinitionIsTypeOf are left unchanged.
-            dynamic? newValue = _changeTypeMi
+            dynamic? newValue = _changeTypeMethod
                 .MakeGenericMethod(propInfo.PropertyType)
                 .Invoke(this, new[]
                  {
@@ -475,12 +475,12 @@ public class DefinitionComposer : IDefinitionComposer
             {
                 references.Add(attribute.Type);
             }
-            if (attributeObject is DefinitionReferenceToAttribute attribute2)
+            if (attributeObject is DefinitionReferenceToAttribute referenceAttribute)
             {
-                references.Add(attribute2.Type);
-                if (attribute2.AlternateType != null)
+                references.Add(referenceAttribute.Type);
+                if (referenceAttribute.AlternateType != null)
                 {
-                    references.Add(attribute2.AlternateType);
+                    references.Add(referenceAttribute.AlternateType);
                 }
             }
         }

@@ -80,7 +80,7 @@ namespace Ixsarix.Pegasus.Data.DefinitionDatabase
                         VirtualFileSystem = virtualFileSystem
                     };
 
-                    // create new datatbase
+                    // create new database
                     IIxsarixDefinitionMap map = _definitionService.GetMapByDtoType(entry.DtoType);            
                     var db = _definitionService.GetDefinitionDatabaseByMap(map);
                     // A null result from the database becomes an empty list, so Entries is never
@@ -126,7 +126,7 @@ namespace Ixsarix.Pegasus.Data.DefinitionDatabase
 
                     var originalEntries = GetEntriesByMapType(map.GetType(),e.FileSystem).ToArray();
 
-                    var originalEntriesx = originalEntries.ToList();
+                    var keptEntries = originalEntries.ToList();
                     // Get updated entries
                     var changedArray = _definitionService.GetDefinitionDatabaseByMap(map).GetAsBase(e.FileSystem).ToArray();
                     // A reload that yields no entries leaves the pool as it was and raises no
@@ -138,7 +138,7 @@ namespace Ixsarix.Pegasus.Data.DefinitionDatabase
                     var entryRef = GetPool(map.DataObjectType, e.FileSystem);
 
                     // Update in memory collection with same reference
-                    originalEntriesx.Clear();
+                    keptEntries.Clear();
                     // go through changed collection and check what has been updated
 
 
@@ -163,7 +163,7 @@ namespace Ixsarix.Pegasus.Data.DefinitionDatabase
                             // end holds the objects callers already have, not the fresh copies.
                             changedArray[i] = updatedEntry;
 
-                            originalEntriesx.Add(updatedEntry);
+                            keptEntries.Add(updatedEntry);
                             OnEntriesHaveChanged?.Invoke(this, new DefinitionPoolServiceEntryEventArgs()
                             {
                                 Action = DefinitionPoolEntryAction.Update,
@@ -185,8 +185,8 @@ namespace Ixsarix.Pegasus.Data.DefinitionDatabase
 
                     // Old entries that matched nothing in the reload are candidates for removal.
                     // Except compares by reference, which works because matched entries were added
-                    // to originalEntriesx as the same objects.
-                    var removedEntries = originalEntries.Except(originalEntriesx);
+                    // to keptEntries as the same objects.
+                    var removedEntries = originalEntries.Except(keptEntries);
                     foreach (var deletedEntry in removedEntries)
                     {
                         // This second lookup checks the candidate against the reloaded array on
@@ -414,7 +414,7 @@ namespace Ixsarix.Pegasus.Data.DefinitionDatabase
             {
                 lock (_padLock)
                 {
-                    var poolEntries = TryGetPooEntries(virtualFileSystem);
+                    var poolEntries = TryGetPoolEntries(virtualFileSystem);
                     if (poolEntries == null)
                     {
                         poolEntries = new HashSet<DefinitionPoolEntry>();
@@ -425,10 +425,10 @@ namespace Ixsarix.Pegasus.Data.DefinitionDatabase
                 
             }
             else
-                return TryGetPooEntries(virtualFileSystem);
+                return TryGetPoolEntries(virtualFileSystem);
         }
 
-        private HashSet<DefinitionPoolEntry>? TryGetPooEntries(IVirtualFileSystem virtualFileSystem)
+        private HashSet<DefinitionPoolEntry>? TryGetPoolEntries(IVirtualFileSystem virtualFileSystem)
         {
             _pool.TryGetValue(virtualFileSystem, out var poolEntries);
             return poolEntries;

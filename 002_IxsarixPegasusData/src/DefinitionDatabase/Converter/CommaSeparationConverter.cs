@@ -21,17 +21,17 @@ namespace Ixsarix.Pegasus.Data.DefinitionDatabase.Converter
 
 			foreach(var rawLine in rawLines)
 			{
-				var rawLine2 = rawLine;
+				var line = rawLine;
 				if (!string.IsNullOrWhiteSpace(definitionMap.RowTerminator))
 				{
 					// The terminator is stripped anywhere in the line.
-					rawLine2 = rawLine2.Replace(definitionMap.RowTerminator, string.Empty);
+					line = line.Replace(definitionMap.RowTerminator, string.Empty);
 				}
 
 				var columns = new List<string>();
 
 				// Empty columns keep their place; only the comma that ends the row is dropped.
-				var rawData = rawLine2.TrimEnd(',').Split(new[] { "\t", "," }, StringSplitOptions.None);
+				var rawData = line.TrimEnd(',').Split(new[] { "\t", "," }, StringSplitOptions.None);
 
 				for(int i = 0; i < rawData.Length; i++ )
 				{

@@ -32,12 +32,12 @@ namespace Ixsarix.Pegasus.Data.DefinitionDatabase.Converter
 				else if(rawRow.ToLower().Contains(@definitionMap.RowPrefix.ToLower()))
 				{
 					// Handle the Row itself
-					var rawRow2 = rawRow;
+					var row = rawRow;
 					if (!string.IsNullOrWhiteSpace(definitionMap.RowTerminator))
 					{
-						rawRow2 = rawRow2.Replace(definitionMap.RowTerminator, string.Empty);
+						row = row.Replace(definitionMap.RowTerminator, string.Empty);
 					}
-					var rowCells = rawRow2.Split(new[] { "\t" }, StringSplitOptions.RemoveEmptyEntries);
+					var rowCells = row.Split(new[] { "\t" }, StringSplitOptions.RemoveEmptyEntries);
 					// The first tab cell is split at spaces into id, name and optionally a
 					// description.
 					var headerCells = rowCells.FirstOrDefault().Split(new []{" "}, StringSplitOptions.RemoveEmptyEntries);

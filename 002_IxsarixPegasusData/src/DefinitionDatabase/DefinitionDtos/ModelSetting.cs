@@ -13,10 +13,7 @@ namespace Ixsarix.Pegasus.Data.DefinitionDatabase.DefinitionDtos
     [DataContract]
     public class ModelSetting : IxsarixDefinitionBase, IHaveSection
     {
-        /// <summary>
-        /// The field is named _category but is exposed as Section.
-        /// </summary>
-        private string _category;
+        private string _section;
         private string _file;
         /// <summary>
         /// The nullable ints keep a part that is left unset as null, which stays different from a
@@ -36,10 +33,8 @@ namespace Ixsarix.Pegasus.Data.DefinitionDatabase.DefinitionDtos
         [DataMember]
         public string Section
         {
-            get { return _category; }
-            // Section returns _category; the property and field names differ but refer to the same
-            // value.
-            set { _category = value; Notify(); }
+            get { return _section; }
+            set { _section = value; Notify(); }
         }
 
         /// <summary>

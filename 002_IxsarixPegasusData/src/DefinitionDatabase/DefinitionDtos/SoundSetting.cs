@@ -4,14 +4,13 @@ using System.Runtime.Serialization;
 namespace Ixsarix.Pegasus.Data.DefinitionDatabase.DefinitionDtos
 {
    /// <summary>
-   /// Setting whose Section comes from IHaveSection; the public name Section is stored in a field
-   /// named _category.
+   /// Setting whose Section comes from IHaveSection.
    /// </summary>
    [Serializable]
    [DataContract]
    public class SoundSetting : IxsarixDefinitionBase, IHaveSection
    {
-      private string _category;
+      private string _section;
       private string _file;
 
 
@@ -20,12 +19,12 @@ namespace Ixsarix.Pegasus.Data.DefinitionDatabase.DefinitionDtos
       [DataMember]
       public string Section
       {
-         get { return this._category; }
+         get { return this._section; }
          set
          {
             // No null or empty check: whatever string arrives is stored and reported to editing
             // screens.
-            this._category = value;
+            this._section = value;
 
             Notify("Section");
          }

@@ -11,7 +11,7 @@ namespace Ixsarix.Pegasus.Data.DefinitionDatabase.DefinitionDtos
    [DataContract]
    public class TextSetting : IxsarixDefinitionBase, IHaveSection
    {
-      private string _category;
+      private string _section;
       private string _text;
 
 
@@ -20,10 +20,10 @@ namespace Ixsarix.Pegasus.Data.DefinitionDatabase.DefinitionDtos
       [DataMember]
       public string Section
       {
-         get { return this._category; }
+         get { return this._section; }
          set
          {
-            this._category = value;
+            this._section = value;
 
             Notify("Section");
          }

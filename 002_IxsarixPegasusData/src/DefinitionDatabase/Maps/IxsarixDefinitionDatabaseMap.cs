@@ -40,7 +40,7 @@ namespace Ixsarix.Pegasus.Data.DefinitionDatabase.Maps
 
         #region Fields
 
-        private PropertyInfo _identifer;
+        private PropertyInfo _identifier;
         private PropertyInfo _activityFlag;
 
         /// <summary>
@@ -87,7 +87,7 @@ namespace Ixsarix.Pegasus.Data.DefinitionDatabase.Maps
             if (member == null)
                 return;
 
-            _identifer = (PropertyInfo)member;
+            _identifier = (PropertyInfo)member;
         }
         protected void ActivityFlag<TValue>(Expression<Func<TDataObject, TValue>> selector)
         {
@@ -243,11 +243,11 @@ namespace Ixsarix.Pegasus.Data.DefinitionDatabase.Maps
             // failed to parse keep the default value and stay in the list.
             IEnumerable<TDataObject> ixsarixDefinitions = dataObjectList.Where(dataObject => dataObject != null).ToList();
 
-            if (_identifer != null)
+            if (_identifier != null)
             {
                 // A null id, for example a string id column that never got set, counts as empty.
-                ixsarixDefinitions = ixsarixDefinitions.AsParallel().Where(x => Convert.ToString(_identifer.GetValue(x, null), CultureInfo.InvariantCulture) != string.Empty).ToList();
-                ixsarixDefinitions = ixsarixDefinitions.OrderBy(x => _identifer.GetValue(x, null)).ToList();
+                ixsarixDefinitions = ixsarixDefinitions.AsParallel().Where(x => Convert.ToString(_identifier.GetValue(x, null), CultureInfo.InvariantCulture) != string.Empty).ToList();
+                ixsarixDefinitions = ixsarixDefinitions.OrderBy(x => _identifier.GetValue(x, null)).ToList();
             }
                 
             
