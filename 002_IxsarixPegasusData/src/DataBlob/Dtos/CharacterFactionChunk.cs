@@ -71,7 +71,7 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
             buffer = buffer.AppendBytes(System.BitConverter.GetBytes(CurrentFaction));
             offset += 2;
             // Entry width 4 matches the single float written per faction below.
-            buffer = buffer.AppendByte((byte)4);
+            buffer = buffer.AppendByte(4);
             offset++;
             
             for (var i = 0; i < Factions.Length; i++)

@@ -62,7 +62,7 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
 
             // Version is always written as 0xFA, which is below 0xFC, so the character id is
             // always included and the chunk is always 10 bytes.
-            buffer = buffer.AppendByte((byte)BlobConstants.CSBUFFERVERSION);
+            buffer = buffer.AppendByte(BlobConstants.CSBUFFERVERSION);
             offset++;
             buffer = buffer.AppendByte(CharacterType);
             offset++;

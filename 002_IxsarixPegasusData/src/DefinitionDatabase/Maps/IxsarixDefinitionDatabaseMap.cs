@@ -87,7 +87,7 @@ namespace Ixsarix.Pegasus.Data.DefinitionDatabase.Maps
             if (member == null)
                 return;
 
-            _identifier = (PropertyInfo)member;
+            _identifier = member;
         }
         protected void ActivityFlag<TValue>(Expression<Func<TDataObject, TValue>> selector)
         {
@@ -95,7 +95,7 @@ namespace Ixsarix.Pegasus.Data.DefinitionDatabase.Maps
             if (member == null)
                 return;
 
-            _activityFlag = (PropertyInfo)member;
+            _activityFlag = member;
         }
 
         /// <summary>
@@ -413,7 +413,7 @@ namespace Ixsarix.Pegasus.Data.DefinitionDatabase.Maps
                 
                 // Strings are used as they are; other types go through TryParseTo with invariant
                 // culture. Any failure leaves the property at its previous value.
-                object guardValue = (mapping.PropertyType == typeof(string)) ? (object)column : column.TryParseTo(mapping.PropertyType, CultureInfo.InvariantCulture);
+                object guardValue = (mapping.PropertyType == typeof(string)) ? column : column.TryParseTo(mapping.PropertyType, CultureInfo.InvariantCulture);
 
                 dataObject.GetType().GetProperty(mapping.PropertyName).SetValue(dataObject, guardValue, null);
             }
