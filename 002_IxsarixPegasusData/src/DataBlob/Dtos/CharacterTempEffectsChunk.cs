@@ -23,71 +23,71 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
         /// </summary>
         public void Read(CharacterChunk characterChunk)
         {
-            int c = 0;
-            var d = characterChunk.Data;
+            int offset = 0;
+            var buffer = characterChunk.Data;
 
             var effects = new List<TempEffect>();
 
-            while (c + 8 <= d.Length)
+            while (offset + 8 <= buffer.Length)
             {
                 var effect = new TempEffect();
                 // The prefix rejects short records and tells where the record ends. The cursor
                 // follows the field sizes.
-                var len = BitConverter.ToUInt16(d, c);
-                c += 2;
-                var end = Math.Min(c + len, d.Length);
+                var len = BitConverter.ToUInt16(buffer, offset);
+                offset += 2;
+                var end = Math.Min(offset + len, buffer.Length);
                 if (len < 0x04)
                 {
                     return;
                 }
-                var targetsCount = d[c];
+                var targetsCount = buffer[offset];
                 effect.Count = targetsCount;
-                c += 1;
-                var effectType = d[c];
+                offset += 1;
+                var effectType = buffer[offset];
                 effect.Type = effectType;
-                c += 1;
-                var effectDuration = BitConverter.ToUInt16(d, c);
+                offset += 1;
+                var effectDuration = BitConverter.ToUInt16(buffer, offset);
                 effect.Duration = effectDuration;
-                c += 2;
-                var tempEffectTarget = BitConverter.ToUInt16(d, c);
+                offset += 2;
+                var tempEffectTarget = BitConverter.ToUInt16(buffer, offset);
                 effect.Target = tempEffectTarget;
-                c += 2;
+                offset += 2;
 
                 var list = new List<EffectTarget>();
                 for (int targetNum = 0; targetNum < targetsCount; targetNum++)
                 {
                     // Each target takes seven bytes: a type byte, a float scale and a ushort
                     // identifier.
-                    if (d.Length - c < 7)
+                    if (buffer.Length - offset < 7)
                     {
                         return;
                     }
                     var effectTarget = new EffectTarget();
-                    effectTarget.Type = d[c];
-                    c += 1;
+                    effectTarget.Type = buffer[offset];
+                    offset += 1;
                     // Stored scaled by 100, so a stored 150.0 reads as 1.5. Write multiplies back
                     // by 100.
-                    effectTarget.Scale = BitConverter.ToSingle(d, c) / 100f;
-                    c += 4;
-                    effectTarget.TargetIdentifier = BitConverter.ToUInt16(d, c);
-                    c += 2;
+                    effectTarget.Scale = BitConverter.ToSingle(buffer, offset) / 100f;
+                    offset += 4;
+                    effectTarget.TargetIdentifier = BitConverter.ToUInt16(buffer, offset);
+                    offset += 2;
                     list.Add(effectTarget);
                 }
                 effect.Targets = list.ToArray();
                 // The applier block is optional. With fewer than six bytes left in the record, it
                 // ends after its targets and gets the default applier 0x3FF with weapon 0.
-                if (c + 6 <= end)
+                if (offset + 6 <= end)
                 {
-                    effect.Applier = BitConverter.ToUInt32(d, c);
-                    c += 4;
-                    effect.WeaponIdentifier = BitConverter.ToUInt16(d, c);
-                    c += 2;
+                    effect.Applier = BitConverter.ToUInt32(buffer, offset);
+                    offset += 4;
+                    effect.WeaponIdentifier = BitConverter.ToUInt16(buffer, offset);
+                    offset += 2;
                     // InitialDuration is read only when four bytes remain in the record, and
                     // otherwise defaults to 32.
-                    if (c + 4 <= end)
+                    if (offset + 4 <= end)
                     {
-                        effect.InitialDuration = BitConverter.ToSingle(d, c);
-                        c += 4;
+                        effect.InitialDuration = BitConverter.ToSingle(buffer, offset);
+                        offset += 4;
                     } else
                     {
                         effect.InitialDuration = 32f;
@@ -109,74 +109,74 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
         /// </summary>
         public CharacterChunk Write()
         {
-            byte[] d = new byte[0];
+            byte[] buffer = new byte[0];
 
             var tempEffectsChunk = new CharacterChunk()
             {
                 Type = this.ChunkType
             };
 
-            int c = 0;
+            int offset = 0;
 
             for (int e = 0; e < this.TempEffects.Length; e++)
             {
                 var effect = this.TempEffects[e];
-                // Placeholder for the record length. sI remembers where it sits.
-                d = d.AppendBytes(BitConverter.GetBytes((UInt16)0x00));
-                var sI = c;
-                int iLen = 0;
-                c += 2;
+                // Placeholder for the record length. lengthOffset remembers where it sits.
+                buffer = buffer.AppendBytes(BitConverter.GetBytes((UInt16)0x00));
+                var lengthOffset = offset;
+                int recordLength = 0;
+                offset += 2;
                 // The target count comes from the array length, not from Count, so the two cannot
                 // disagree on disk.
-                d = d.AppendByte((byte)effect.Targets.Length);
-                c += 1;
-                iLen += 1;
-                d = d.AppendByte(effect.Type);
-                c += 1;
-                iLen += 1;
-                d = d.AppendBytes(BitConverter.GetBytes(effect.Duration));
-                c += 2;
-                iLen += 2;
-                d = d.AppendBytes(BitConverter.GetBytes(effect.Target));
-                c += 2;
-                iLen += 2;
+                buffer = buffer.AppendByte((byte)effect.Targets.Length);
+                offset += 1;
+                recordLength += 1;
+                buffer = buffer.AppendByte(effect.Type);
+                offset += 1;
+                recordLength += 1;
+                buffer = buffer.AppendBytes(BitConverter.GetBytes(effect.Duration));
+                offset += 2;
+                recordLength += 2;
+                buffer = buffer.AppendBytes(BitConverter.GetBytes(effect.Target));
+                offset += 2;
+                recordLength += 2;
 
                 for (int i = 0; i < effect.Targets.Length; i++)
                 {
                     var effectTarget = effect.Targets[i];
-                    d = d.AppendByte(effectTarget.Type);
-                    c += 1;
-                    iLen += 1;
-                    d = d.AppendBytes(BitConverter.GetBytes(effectTarget.Scale * 100f));
-                    c += 4;
-                    iLen += 4;
-                    d = d.AppendBytes(BitConverter.GetBytes(effectTarget.TargetIdentifier));
-                    c += 2;
-                    iLen += 2;
+                    buffer = buffer.AppendByte(effectTarget.Type);
+                    offset += 1;
+                    recordLength += 1;
+                    buffer = buffer.AppendBytes(BitConverter.GetBytes(effectTarget.Scale * 100f));
+                    offset += 4;
+                    recordLength += 4;
+                    buffer = buffer.AppendBytes(BitConverter.GetBytes(effectTarget.TargetIdentifier));
+                    offset += 2;
+                    recordLength += 2;
                 }
 
                 // The applier block is written only when applier or weapon is non-zero. Unlike
                 // Read, Write always includes InitialDuration in it, making the block ten bytes.
                 if (effect.Applier != 0x0000000 || effect.WeaponIdentifier > 0)
                 {
-                    d = d.AppendBytes(BitConverter.GetBytes(effect.Applier));
-                    c += 4;
-                    iLen += 4;
-                    d = d.AppendBytes(BitConverter.GetBytes(effect.WeaponIdentifier));
-                    c += 2;
-                    iLen += 2;
-                    d = d.AppendBytes(BitConverter.GetBytes(effect.InitialDuration));
-                    c += 4;
-                    iLen += 4;
+                    buffer = buffer.AppendBytes(BitConverter.GetBytes(effect.Applier));
+                    offset += 4;
+                    recordLength += 4;
+                    buffer = buffer.AppendBytes(BitConverter.GetBytes(effect.WeaponIdentifier));
+                    offset += 2;
+                    recordLength += 2;
+                    buffer = buffer.AppendBytes(BitConverter.GetBytes(effect.InitialDuration));
+                    offset += 4;
+                    recordLength += 4;
                 }
 
                 // Example: two targets and an applier block give 6 + 2*7 + 10 = 30.
-                var buf = BitConverter.GetBytes((ushort)iLen);
-                d[sI] = buf[0];
-                d[sI+1] = buf[1];
+                var buf = BitConverter.GetBytes((ushort)recordLength);
+                buffer[lengthOffset] = buf[0];
+                buffer[lengthOffset+1] = buf[1];
             }
 
-            tempEffectsChunk.Data = d;
+            tempEffectsChunk.Data = buffer;
             // Size is cast to ushort, so a payload above 65535 bytes would report a wrapped size.
             tempEffectsChunk.Size = (ushort)tempEffectsChunk.Data.Length;
 

@@ -54,11 +54,11 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
                 return;
             }
 
-            int a = 0;
-            this.Type = BitConverter.ToUInt16(subChunk, a);
-            a += 2;
-            var cflags = subChunk[a];
-            a += 1;
+            int offset = 0;
+            this.Type = BitConverter.ToUInt16(subChunk, offset);
+            offset += 2;
+            var cflags = subChunk[offset];
+            offset += 1;
             this.DescriptionBufferSize = subChunk.Length - 3;
             int bufsize = this.DescriptionBufferSize;
             if (this.DescriptionBufferSize == 0)
@@ -70,9 +70,9 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
             {
                 if(bufsize > 0)
                 {
-                    this.AdditionalFlags = subChunk[a];
+                    this.AdditionalFlags = subChunk[offset];
                     --bufsize;
-                    ++a;
+                    ++offset;
                     this.ClassFlags |= BlobConstants.ITEMCLASS_ADDITIONALFLAGS;
                 }
             }
@@ -81,8 +81,8 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
             {
                 if (bufsize > 0)
                 {
-                    this.Load = subChunk[a];
-                    ++a;
+                    this.Load = subChunk[offset];
+                    ++offset;
                     this.ClassFlags |= BlobConstants.ITEMCLASS_LOAD;
                 }
             }
@@ -90,19 +90,19 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
             {
                 if (bufsize > 0)
                 {
-                    this.QualifierCount = subChunk[a];
+                    this.QualifierCount = subChunk[offset];
                     --bufsize;
-                    ++a;
+                    ++offset;
                     // Qualifiers are taken when they fit. Otherwise the count is kept, Qualifiers
                     // stays null, and bit 0x02 is still set.
-                    if (bufsize >= this.QualifierCount && a + this.QualifierCount <= subChunk.Length)
+                    if (bufsize >= this.QualifierCount && offset + this.QualifierCount <= subChunk.Length)
                     {
                         this.Qualifiers = new byte[this.QualifierCount];
                         for (int i = 0; i < this.QualifierCount; ++i)
                         {
-                            this.Qualifiers[i] = subChunk[a];
+                            this.Qualifiers[i] = subChunk[offset];
                             --bufsize;
-                            ++a;
+                            ++offset;
                         }
                     }
                     this.ClassFlags |= BlobConstants.ITEMCLASS_QUALIFIER;
@@ -110,11 +110,11 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
             }
             if ((cflags & BlobConstants.ITEMCLASS_GFXMODS) != 0)
             {
-                if (bufsize > 0 && a < subChunk.Length)
+                if (bufsize > 0 && offset < subChunk.Length)
                 {
-                    this.GfxModFlags = subChunk[a];
+                    this.GfxModFlags = subChunk[offset];
                     --bufsize;
-                    ++a;
+                    ++offset;
                     this.ClassFlags |= BlobConstants.ITEMCLASS_GFXMODS;
                 }
             }
@@ -122,23 +122,23 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
             {
                 if (bufsize > 0)
                 {
-                    if (bufsize >= 2 && a + 2 <= subChunk.Length)
+                    if (bufsize >= 2 && offset + 2 <= subChunk.Length)
                     {
-                        this.ModCount = subChunk[a];
-                        ++a;
+                        this.ModCount = subChunk[offset];
+                        ++offset;
                         --bufsize;
-                        this.Slots = subChunk[a];
-                        ++a;
+                        this.Slots = subChunk[offset];
+                        ++offset;
                         --bufsize;
                         // Mods are read only if Slots ushorts fit, and bit 0x40 is set only in
                         // that case.
-                        if (bufsize >= 2 + this.Slots && a + this.Slots * 2 <= subChunk.Length)
+                        if (bufsize >= 2 + this.Slots && offset + this.Slots * 2 <= subChunk.Length)
                         {
                             this.Mods = new ushort[this.Slots];
                             for (int i = 0; i < this.Slots; ++i)
                             {
-                                this.Mods[i] = BitConverter.ToUInt16(subChunk, a);
-                                a += 2;
+                                this.Mods[i] = BitConverter.ToUInt16(subChunk, offset);
+                                offset += 2;
                                 bufsize -= 2;
                             }
                             this.ClassFlags |= BlobConstants.ITEMCLASS_MODS;
@@ -151,62 +151,62 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
                 // The special-data block is a ushort total followed by entries of type byte, size
                 // byte and payload. The loop ends on a zero type, a zero size, too few bytes or
                 // the end of the total, where the next section starts.
-                if (bufsize > 0 && a + 2 <= subChunk.Length)
+                if (bufsize > 0 && offset + 2 <= subChunk.Length)
                 {
                     var specialData = new List<ItemSpecialDataBase>();
-                    this.SpecialDataSize = BitConverter.ToUInt16(subChunk, a);
+                    this.SpecialDataSize = BitConverter.ToUInt16(subChunk, offset);
                     bufsize -= 2;
-                    a += 2;
-                    var specialDataEnd = Math.Min(a + this.SpecialDataSize, subChunk.Length);
-                    var dataType = subChunk.Length <= a ? (byte)0 : subChunk[a];
-                    if(dataType != 0 && subChunk.Length > a + 1)
+                    offset += 2;
+                    var specialDataEnd = Math.Min(offset + this.SpecialDataSize, subChunk.Length);
+                    var dataType = subChunk.Length <= offset ? (byte)0 : subChunk[offset];
+                    if(dataType != 0 && subChunk.Length > offset + 1)
                     {
-                        var dataSize = subChunk[a + 1];
-                        while (specialDataEnd > a + 2 && this.SpecialDataSize > 0 && dataSize > 0)
+                        var dataSize = subChunk[offset + 1];
+                        while (specialDataEnd > offset + 2 && this.SpecialDataSize > 0 && dataSize > 0)
                         {
-                            dataType = subChunk[a];
-                            ++a;
+                            dataType = subChunk[offset];
+                            ++offset;
                             --bufsize;
-                            if (subChunk.Length <= a)
+                            if (subChunk.Length <= offset)
                             {
                                 break;
                             }
-                            dataSize = subChunk[a];
-                            ++a;
+                            dataSize = subChunk[offset];
+                            ++offset;
                             --bufsize;
                             // At least two payload bytes must follow the size byte.
-                            if (dataSize < 1 || subChunk.Length < a + 2)
+                            if (dataSize < 1 || subChunk.Length < offset + 2)
                             {
                                 break;
                             }
                             // Skips entries whose fixed payload from SpecialDataLength would
                             // overrun the buffer. Types returning 0 are not checked here.
-                            if (subChunk.Length < a + SpecialDataLength(dataType))
+                            if (subChunk.Length < offset + SpecialDataLength(dataType))
                             {
                                 break;
                             }
                             switch (dataType)
                             {
                                 case BlobConstants.ITEMSPECIAL_WEAPON:
-                                    var wp = new ItemSpecialWeaponData()
+                                    var weaponData = new ItemSpecialWeaponData()
                                     {
                                         Type = dataType,
                                         StructSize = dataSize,
-                                        AmmoType = subChunk[a],
+                                        AmmoType = subChunk[offset],
                                     };
-                                    ++a;
+                                    ++offset;
                                     --bufsize;
-                                    wp.AmmoAvailFlags = subChunk[a];
-                                    ++a;
+                                    weaponData.AmmoAvailFlags = subChunk[offset];
+                                    ++offset;
                                     --bufsize;
-                                    specialData.Add(wp);
+                                    specialData.Add(weaponData);
                                     break;
                                 case BlobConstants.ITEMSPECIAL_APPKEY:
                                     var appKeyData = new ItemSpecialAppKeyData();
                                     appKeyData.Type = dataType;
                                     appKeyData.StructSize = dataSize;
-                                    appKeyData.AppartementIdentifier = BitConverter.ToInt32(subChunk, a);
-                                    a += 4;
+                                    appKeyData.AppartementIdentifier = BitConverter.ToInt32(subChunk, offset);
+                                    offset += 4;
                                     bufsize -= 4;
                                     specialData.Add(appKeyData);
                                     break;
@@ -214,11 +214,11 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
                                     var questData = new ItemSpecialQuestData();
                                     questData.Type = dataType;
                                     questData.StructSize = dataSize;
-                                    questData.MissionIdentifier = BitConverter.ToInt32(subChunk, a);
-                                    a += 4;
+                                    questData.MissionIdentifier = BitConverter.ToInt32(subChunk, offset);
+                                    offset += 4;
                                     bufsize -= 4;
-                                    questData.QuestItemIdentifier = BitConverter.ToUInt16(subChunk, a);
-                                    a += 2;
+                                    questData.QuestItemIdentifier = BitConverter.ToUInt16(subChunk, offset);
+                                    offset += 2;
                                     bufsize -= 2;
                                     specialData.Add(questData);
                                     break;
@@ -226,13 +226,13 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
                                     var clanKeyData = new ItemSpecialClanKeyData();
                                     clanKeyData.Type = dataType;
                                     clanKeyData.StructSize = dataSize;
-                                    clanKeyData.ClanIdentifier = BitConverter.ToInt32(subChunk, a);
-                                    a += 4;
+                                    clanKeyData.ClanIdentifier = BitConverter.ToInt32(subChunk, offset);
+                                    offset += 4;
                                     bufsize -= 4;
                                     // Reads a ushort but advances four bytes, matching the
                                     // eight-byte length given for type 4.
-                                    clanKeyData.AppartementIdentifier = BitConverter.ToUInt16(subChunk, a);
-                                    a += 4;
+                                    clanKeyData.AppartementIdentifier = BitConverter.ToUInt16(subChunk, offset);
+                                    offset += 4;
                                     bufsize -= 4;
                                     specialData.Add(clanKeyData);
                                     break;
@@ -240,15 +240,15 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
                                     var bluePrintData = new ItemSpecialBluePrintData();
                                     bluePrintData.Type = dataType;
                                     bluePrintData.StructSize = dataSize;
-                                    bluePrintData.ItemIdentifier = BitConverter.ToInt32(subChunk, a);
-                                    a += 4;
+                                    bluePrintData.ItemIdentifier = BitConverter.ToInt32(subChunk, offset);
+                                    offset += 4;
                                     bufsize -= 4;
                                     // The reserved ushort is optional: it is there when the entry
                                     // size holds it.
-                                    if (dataSize >= 8 && a + 2 <= subChunk.Length)
+                                    if (dataSize >= 8 && offset + 2 <= subChunk.Length)
                                     {
-                                        bluePrintData.Reserved = BitConverter.ToUInt16(subChunk, a);
-                                        a += 2;
+                                        bluePrintData.Reserved = BitConverter.ToUInt16(subChunk, offset);
+                                        offset += 2;
                                         bufsize -= 2;
                                     }
                                     specialData.Add(bluePrintData);
@@ -257,11 +257,11 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
                                     var creditCardData = new ItemSpecialCreditCardData();
                                     creditCardData.Type = dataType;
                                     creditCardData.StructSize = dataSize;
-                                    creditCardData.Money = BitConverter.ToInt32(subChunk, a);
-                                    a += 4;
+                                    creditCardData.Money = BitConverter.ToInt32(subChunk, offset);
+                                    offset += 4;
                                     bufsize -= 4;
-                                    creditCardData.OwnerCharIdentifier = BitConverter.ToInt32(subChunk, a);
-                                    a += 4;
+                                    creditCardData.OwnerCharIdentifier = BitConverter.ToInt32(subChunk, offset);
+                                    offset += 4;
                                     bufsize -= 4;
                                     specialData.Add(creditCardData);
                                     break;
@@ -269,11 +269,11 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
                                     var subClanData = new ItemSpecialSubClanKeyData();
                                     subClanData.Type = dataType;
                                     subClanData.StructSize = dataSize;
-                                    subClanData.ClanIdentifier = BitConverter.ToInt32(subChunk, a);
-                                    a += 4;
+                                    subClanData.ClanIdentifier = BitConverter.ToInt32(subChunk, offset);
+                                    offset += 4;
                                     bufsize -= 4;
-                                    subClanData.AppartementIdentifier = BitConverter.ToInt32(subChunk, a);
-                                    a += 4;
+                                    subClanData.AppartementIdentifier = BitConverter.ToInt32(subChunk, offset);
+                                    offset += 4;
                                     bufsize -= 4;
                                     specialData.Add(subClanData);
                                     break;
@@ -281,11 +281,11 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
                                     var vehicleKeyData = new ItemSpecialVehicleKeyData();
                                     vehicleKeyData.Type = dataType;
                                     vehicleKeyData.StructSize = dataSize;
-                                    vehicleKeyData.VehicleIdentifier = BitConverter.ToInt32(subChunk, a);
-                                    a += 4;
+                                    vehicleKeyData.VehicleIdentifier = BitConverter.ToInt32(subChunk, offset);
+                                    offset += 4;
                                     bufsize -= 4;
-                                    vehicleKeyData.OwnerCharIdentifier = BitConverter.ToInt32(subChunk, a);
-                                    a += 4;
+                                    vehicleKeyData.OwnerCharIdentifier = BitConverter.ToInt32(subChunk, offset);
+                                    offset += 4;
                                     bufsize -= 4;
                                     specialData.Add(vehicleKeyData);
                                     break;
@@ -293,11 +293,11 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
                                     var itemFractionData = new ItemSpecialItemFractionData();
                                     itemFractionData.Type = dataType;
                                     itemFractionData.StructSize = dataSize;
-                                    itemFractionData.ItemIdentifier = BitConverter.ToUInt16(subChunk, a);
-                                    a += 2;
+                                    itemFractionData.ItemIdentifier = BitConverter.ToUInt16(subChunk, offset);
+                                    offset += 2;
                                     bufsize -= 2;
-                                    itemFractionData.PartIdentifier = subChunk[a];
-                                    ++a;
+                                    itemFractionData.PartIdentifier = subChunk[offset];
+                                    ++offset;
                                     --bufsize;
                                     specialData.Add(itemFractionData);
                                     break;
@@ -305,8 +305,8 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
                                     var constructorData = new ItemSpecialConstructorData();
                                     constructorData.Type = dataType;
                                     constructorData.StructSize = dataSize;
-                                    constructorData.CharacterIdentifier = BitConverter.ToInt32(subChunk, a);
-                                    a += 4;
+                                    constructorData.CharacterIdentifier = BitConverter.ToInt32(subChunk, offset);
+                                    offset += 4;
                                     bufsize -= 4;
                                     specialData.Add(constructorData);
                                     break;
@@ -314,17 +314,17 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
                                     var dogTagData = new ItemSpecialDogTagData();
                                     dogTagData.Type = dataType;
                                     dogTagData.StructSize = dataSize;
-                                    dogTagData.CharacterIdentifier = BitConverter.ToInt32(subChunk, a);
-                                    a += 4;
+                                    dogTagData.CharacterIdentifier = BitConverter.ToInt32(subChunk, offset);
+                                    offset += 4;
                                     bufsize -= 4;
-                                    dogTagData.FactionIdentifier = subChunk[a];
-                                    ++a;
+                                    dogTagData.FactionIdentifier = subChunk[offset];
+                                    ++offset;
                                     --bufsize;
-                                    dogTagData.CombatLevel = subChunk[a];
-                                    ++a;
+                                    dogTagData.CombatLevel = subChunk[offset];
+                                    ++offset;
                                     --bufsize;
-                                    dogTagData.SkillLevel = subChunk[a];
-                                    ++a;
+                                    dogTagData.SkillLevel = subChunk[offset];
+                                    ++offset;
                                     --bufsize;
                                     specialData.Add(dogTagData);
                                     break;
@@ -332,21 +332,21 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
                                     var taggedData = new ItemSpecialTaggedItemData();
                                     taggedData.Type = dataType;
                                     taggedData.StructSize = dataSize;
-                                    taggedData.TagIdentifier = BitConverter.ToUInt16(subChunk, a);
-                                    a += 2;
+                                    taggedData.TagIdentifier = BitConverter.ToUInt16(subChunk, offset);
+                                    offset += 2;
                                     bufsize -= 2;
                                     // The name takes the rest of the entry, capped at 32.
                                     var nameSize = Math.Max(0, dataSize - 4);
                                     if (nameSize < BlobConstants.MAXNAMESIZE)
                                     {
-                                        taggedData.Name = Encoding.ASCII.GetString(subChunk, a, Math.Max(0, Math.Min(nameSize, subChunk.Length - a)));
-                                        a += nameSize;
+                                        taggedData.Name = Encoding.ASCII.GetString(subChunk, offset, Math.Max(0, Math.Min(nameSize, subChunk.Length - offset)));
+                                        offset += nameSize;
                                         bufsize -= nameSize;
                                     }
                                     else
                                     {
-                                        taggedData.Name = Encoding.ASCII.GetString(subChunk, a, Math.Max(0, Math.Min(BlobConstants.MAXNAMESIZE, subChunk.Length - a)));
-                                        a += BlobConstants.MAXNAMESIZE;
+                                        taggedData.Name = Encoding.ASCII.GetString(subChunk, offset, Math.Max(0, Math.Min(BlobConstants.MAXNAMESIZE, subChunk.Length - offset)));
+                                        offset += BlobConstants.MAXNAMESIZE;
                                         bufsize -= BlobConstants.MAXNAMESIZE;
                                     }
                                     specialData.Add(taggedData);
@@ -355,8 +355,8 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
                                     var inscriptionData = new ItemSpecialInscriptionData();
                                     inscriptionData.Type = dataType;
                                     inscriptionData.StructSize = dataSize;
-                                    inscriptionData.InscriptionIdentifier = BitConverter.ToInt32(subChunk, a);
-                                    a += 4;
+                                    inscriptionData.InscriptionIdentifier = BitConverter.ToInt32(subChunk, offset);
+                                    offset += 4;
                                     bufsize -= 4;
                                     specialData.Add(inscriptionData);
                                     break;
@@ -365,14 +365,14 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
                                     trackedData.Type = dataType;
                                     trackedData.StructSize = dataSize;
                                     var identifierData = new List<uint>();
-                                    identifierData.Add(BitConverter.ToUInt32(subChunk, a));
-                                    a += 4;
+                                    identifierData.Add(BitConverter.ToUInt32(subChunk, offset));
+                                    offset += 4;
                                     bufsize -= 4;
-                                    identifierData.Add(BitConverter.ToUInt32(subChunk, a));
-                                    a += 4;
+                                    identifierData.Add(BitConverter.ToUInt32(subChunk, offset));
+                                    offset += 4;
                                     bufsize -= 4;
-                                    identifierData.Add(BitConverter.ToUInt32(subChunk, a));
-                                    a += 4;
+                                    identifierData.Add(BitConverter.ToUInt32(subChunk, offset));
+                                    offset += 4;
                                     bufsize -= 4;
                                     trackedData.UniqueIdentifierData = identifierData.ToArray();
                                     specialData.Add(trackedData);
@@ -383,11 +383,11 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
                                     guidData.StructSize = dataSize;
                                     // The sixteen payload bytes: three numbers, then eight bytes
                                     // held one per char.
-                                    guidData.Data1 = BitConverter.ToUInt32(subChunk, a);
-                                    guidData.Data2 = BitConverter.ToUInt16(subChunk, a + 4);
-                                    guidData.Data3 = BitConverter.ToUInt16(subChunk, a + 6);
-                                    guidData.Data4 = Encoding.Latin1.GetChars(subChunk, a + 8, 8);
-                                    a += 16;
+                                    guidData.Data1 = BitConverter.ToUInt32(subChunk, offset);
+                                    guidData.Data2 = BitConverter.ToUInt16(subChunk, offset + 4);
+                                    guidData.Data3 = BitConverter.ToUInt16(subChunk, offset + 6);
+                                    guidData.Data4 = Encoding.Latin1.GetChars(subChunk, offset + 8, 8);
+                                    offset += 16;
                                     bufsize -= 16;
                                     specialData.Add(guidData);
                                     break;
@@ -395,11 +395,11 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
                                     var originData = new ItemSpecialOriginData();
                                     originData.Type = dataType;
                                     originData.StructSize = dataSize;
-                                    originData.CreatedBy = subChunk[a];
-                                    ++a;
+                                    originData.CreatedBy = subChunk[offset];
+                                    ++offset;
                                     --bufsize;
-                                    originData.CreatorId = BitConverter.ToUInt32(subChunk, a);
-                                    a += 4;
+                                    originData.CreatorId = BitConverter.ToUInt32(subChunk, offset);
+                                    offset += 4;
                                     bufsize -= 4;
                                     specialData.Add(originData);
                                     break;
@@ -411,8 +411,8 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
                         }
                         this.SpecialData = specialData.ToArray();
                     }
-                    bufsize -= specialDataEnd - a;
-                    a = specialDataEnd;
+                    bufsize -= specialDataEnd - offset;
+                    offset = specialDataEnd;
                     this.ClassFlags |= BlobConstants.ITEMCLASS_SPECIAL;
                 }
             }
@@ -421,26 +421,26 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
                 // Walks the inventory entries only to step past them. Each entry is a size byte
                 // plus that many bytes, 2 up to itemSize. An invalid entry clears bit 0x08 before
                 // the unconditional set that follows.
-                if (bufsize >= 2 && a + 2 <= subChunk.Length)
+                if (bufsize >= 2 && offset + 2 <= subChunk.Length)
                 {
-                    this.InventoryDataSize = BitConverter.ToUInt16(subChunk, a);
+                    this.InventoryDataSize = BitConverter.ToUInt16(subChunk, offset);
                     bufsize -= 2;
-                    a += 2;
-                    var inventoryDataOfs = a;
+                    offset += 2;
+                    var inventoryDataOfs = offset;
                     if (this.InventoryDataSize <= itemSize)
                     {
                         ushort remaining = this.InventoryDataSize;
-                        while (remaining > 0 && a < subChunk.Length)
+                        while (remaining > 0 && offset < subChunk.Length)
                         {
-                            byte entrySize = subChunk[a];
-                            ++a;
+                            byte entrySize = subChunk[offset];
+                            ++offset;
                             --bufsize;
                             --remaining;
                             // Example: with remaining 10 after the size byte, an entry of size 4
                             // leaves 6.
                             if (entrySize <= remaining && entrySize >= 2 && entrySize <= itemSize)
                             {
-                                a += entrySize;
+                                offset += entrySize;
                                 bufsize -= entrySize;
                                 remaining -= entrySize;
                             }
@@ -451,17 +451,17 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
                             }
                         }
                     }
-                    this.InventoryData = subChunk.AsSpan(inventoryDataOfs, Math.Min(a, subChunk.Length) - inventoryDataOfs).ToArray();
+                    this.InventoryData = subChunk.AsSpan(inventoryDataOfs, Math.Min(offset, subChunk.Length) - inventoryDataOfs).ToArray();
                     this.ClassFlags |= BlobConstants.ITEMCLASS_INVENTORY;
                 }
             }
             if ((cflags & BlobConstants.ITEMCLASS_ITEMGROUP) != 0)
             {
-                if (bufsize >= 4 && a + 4 <= subChunk.Length)
+                if (bufsize >= 4 && offset + 4 <= subChunk.Length)
                 {
-                    this.StackSize = BitConverter.ToInt32(subChunk, a);
+                    this.StackSize = BitConverter.ToInt32(subChunk, offset);
                     bufsize -= 4;
-                    a += 4;
+                    offset += 4;
                     this.ClassFlags |= BlobConstants.ITEMCLASS_ITEMGROUP;
                     // Stacks outside 2..65535 are read but keep bit 0x04 cleared.
                     if (this.StackSize < 2 || this.StackSize > 65535)
