@@ -21,8 +21,8 @@ namespace Ixsarix.Pegasus.Data.DefinitionDatabase
         /// </summary>
         public static IDefinitionDatabase CreateInstanceFrom(IIxsarixDefinitionMap definitionMap)
         {
-            var t = typeof(DefinitionDatabase<,>).MakeGenericType(definitionMap.GetType(), definitionMap.DataObjectType);
-            return Activator.CreateInstance(t) as IDefinitionDatabase;
+            var databaseType = typeof(DefinitionDatabase<,>).MakeGenericType(definitionMap.GetType(), definitionMap.DataObjectType);
+            return Activator.CreateInstance(databaseType) as IDefinitionDatabase;
         }
 
         public static IIxsarixDefinitionMap GetMapByFilePath(string filePath)

@@ -110,7 +110,7 @@ namespace Ixsarix.Pegasus.Data.DefinitionDatabase
             return entry;
         }
 
-        private void VirtualFileSystem_OnEntityHasChanged(object? sender, Ixsarix.Pegasus.IO.VirtualFileSystem.VirtualFileSystemEntityChangedEventArgs e)
+        private void VirtualFileSystem_OnEntityHasChanged(object? sender, VirtualFileSystemEntityChangedEventArgs e)
         {
             try
             {
@@ -223,7 +223,7 @@ namespace Ixsarix.Pegasus.Data.DefinitionDatabase
 
         #endregion
 
-        #region IxsarixDataObjectService impl
+        #region IDefinitionPoolService impl
         public IEnumerable<IxsarixDefinitionBase> GetEntries(Type dataObjectType, IVirtualFileSystem? virtualFileSystem = null)
         {
             virtualFileSystem ??= DefaultVirtualFileSystem ?? throw new InvalidOperationException("VirtualFileSystem not set!");
@@ -282,7 +282,6 @@ namespace Ixsarix.Pegasus.Data.DefinitionDatabase
             virtualFileSystem ??= DefaultVirtualFileSystem ?? throw new InvalidOperationException("VirtualFileSystem not set!");
 
             var entry = GetPool(dataObjectType, virtualFileSystem);
-            var entries = GetEntries(dataObjectType, virtualFileSystem);
 
             // The cast assumes Entries is a mutable list. That holds for the lists built in this
             // class. Contains uses the entry type's equality, so an equal object is not added
@@ -317,7 +316,6 @@ namespace Ixsarix.Pegasus.Data.DefinitionDatabase
             virtualFileSystem ??= DefaultVirtualFileSystem ?? throw new InvalidOperationException("VirtualFileSystem not set!");
 
             var entry = GetPool(dataObjectType, virtualFileSystem);
-            var entries = GetEntries(dataObjectType, virtualFileSystem);
 
             lock (_padLock)
             {
@@ -350,7 +348,6 @@ namespace Ixsarix.Pegasus.Data.DefinitionDatabase
 
             var entry = GetPool(dataObjectType, virtualFileSystem);
             IxsarixDefinitionBase? cloneEntry = null;
-            var entries = GetEntries(dataObjectType, virtualFileSystem);
             // Cloning happens only when the source is in the pooled table; otherwise null is
             // returned and nothing is added.
             if (entry.Entries.Contains(dataObject))

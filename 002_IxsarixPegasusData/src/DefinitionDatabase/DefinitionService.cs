@@ -18,7 +18,7 @@ public class DefinitionService : IDefinitionService
     /// <summary>
     /// The loaded definition maps.
     /// </summary>
-    private readonly List<IIxsarixDefinitionMap> _types;
+    private readonly List<IIxsarixDefinitionMap> _maps;
 
     /// <summary>
     /// Initializes a new instance of the <see cref="DefinitionService"/> class.
@@ -31,7 +31,7 @@ public class DefinitionService : IDefinitionService
         typeActivator.Start();
         // This list is filled once, and the service is a singleton, so maps are shared by every
         // caller for the life of the process.
-        this._types = typeActivator.LoadedTypeInstances;
+        this._maps = typeActivator.LoadedTypeInstances;
     }
 
     /// <summary>
@@ -44,13 +44,13 @@ public class DefinitionService : IDefinitionService
         // Only the file name is compared, so any directory in the given path is ignored and a file
         // in any folder matches.
         var fileName = Path.GetFileName(filePath.Replace('\\', '/'));
-        foreach (var type in this._types)
+        foreach (var map in this._maps)
         {
             // The comparison ignores case and surrounding spaces on both sides; if two maps share
             // a file name, the first one loaded wins.
-            if (Path.GetFileName(type.FileName.Replace('\\', '/')).ToLower().Trim() == fileName.ToLower().Trim())
+            if (Path.GetFileName(map.FileName.Replace('\\', '/')).ToLower().Trim() == fileName.ToLower().Trim())
             {
-                return type;
+                return map;
             }
         }
 
@@ -66,12 +66,12 @@ public class DefinitionService : IDefinitionService
     /// <returns></returns>
     public IIxsarixDefinitionMap GetMapByDtoType(System.Type type)
     {
-        foreach (var typeActivator in this._types)
+        foreach (var map in this._maps)
         {
             // The DTO type must match exactly; a subclass of a mapped DTO does not find its base
             // map.
-            if (typeActivator.DataObjectType == type)
-                return typeActivator;
+            if (map.DataObjectType == type)
+                return map;
         }
 
         return null;
