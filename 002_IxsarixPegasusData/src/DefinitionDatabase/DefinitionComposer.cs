@@ -26,8 +26,8 @@ public class DefinitionComposer : IDefinitionComposer
     private readonly DefinitionService                            _definitionService;
     private readonly IEnumerable<Type>                            _definitions;
     private readonly ConcurrentBag<ComposerContainer>             _containers = new();
-    private readonly System.Reflection.MethodInfo _changeTypeMethod;
-    private readonly System.Reflection.MethodInfo _getMethod;
+    private readonly MethodInfo _changeTypeMethod;
+    private readonly MethodInfo _getMethod;
 
     public DefinitionComposer(IVirtualFileSystem virtualFileSystem)
     {
@@ -74,7 +74,7 @@ public class DefinitionComposer : IDefinitionComposer
 
     public IDefinitionComposition GetByType
     (
-        System.Type dataType,
+        Type dataType,
         object identifier,
         string identifierPropertyName = "Identifier",
         IDefinitionComposition parent = null

@@ -15,7 +15,7 @@ namespace Ixsarix.Pegasus.Data.Dto
         {
             // Each new instance gets a fresh GUID string, for example "3f2c...", as its
             // identifier.
-            Identifier = System.Guid.NewGuid().ToString();
+            Identifier = Guid.NewGuid().ToString();
         }
 
         [DataMember]

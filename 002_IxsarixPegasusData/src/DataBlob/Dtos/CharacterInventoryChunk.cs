@@ -21,7 +21,7 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
         {
             var buffer = characterChunk.Data;
             var offset = 0;
-            ItemCount = System.BitConverter.ToUInt16(buffer, offset);
+            ItemCount = BitConverter.ToUInt16(buffer, offset);
             offset += 2;
             var itemList = new List<Item>();
             for (var i = 0; i < ItemCount; i++)
@@ -30,7 +30,7 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
                 {
                     break;
                 }
-                var size = System.BitConverter.ToUInt16(buffer, offset);
+                var size = BitConverter.ToUInt16(buffer, offset);
                 offset += 2;
                 // A zero size is an empty entry made of just the 2 size bytes.
                 if (size <= 0)
@@ -56,7 +56,7 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
                 // Example: size 43 leaves a 40-byte sub-chunk, and the entry spans 45 bytes
                 // counting its size field.
                 var subBuffer = new byte[size - 3];
-                System.Array.Copy(buffer, offset, subBuffer, 0, size - 3);
+                Array.Copy(buffer, offset, subBuffer, 0, size - 3);
                 item.ReadSubChunk(subBuffer, (ushort)(size-3));
                 offset += size - 3;
                 itemList.Add(item);
@@ -76,14 +76,14 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
             };
             var offset = 0;
             ItemCount = (Items == null ? (ushort)0 : (ushort)Items.Length);
-            buffer = buffer.AppendBytes(System.BitConverter.GetBytes(ItemCount));
+            buffer = buffer.AppendBytes(BitConverter.GetBytes(ItemCount));
             offset += 2;
             if (Items != null)
             {
                 for (var i = 0; i < ItemCount; i++)
                 {
                     var item = Items[i];
-                    buffer = buffer.AppendBytes(System.BitConverter.GetBytes((ushort)0));
+                    buffer = buffer.AppendBytes(BitConverter.GetBytes((ushort)0));
                     int pos = offset;
                     offset += 2;
                     
@@ -99,8 +99,8 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
                     ushort size = (ushort)payload.Length;
                     // size + 3 is an int; only its two low bytes go into the placeholder, so a
                     // sub-chunk over 65532 bytes would wrap.
-                    buffer[pos] = System.BitConverter.GetBytes(size+3)[0];
-                    buffer[pos+1] = System.BitConverter.GetBytes(size+3)[1];
+                    buffer[pos] = BitConverter.GetBytes(size+3)[0];
+                    buffer[pos+1] = BitConverter.GetBytes(size+3)[1];
                     offset += payload.Length;
                 }
             }

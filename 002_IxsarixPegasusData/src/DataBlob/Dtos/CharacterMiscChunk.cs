@@ -45,7 +45,7 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
             var buffer = characterChunk.Data;
             ActiveSlot = buffer[offset];
             offset++;
-            Money = System.BitConverter.ToInt32(buffer, offset);
+            Money = BitConverter.ToInt32(buffer, offset);
             offset += 4;
             // Each early return below leaves the remaining properties at their prior values.
             if (buffer.Length - offset < 3)
@@ -53,7 +53,7 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
                 return;
             }
 
-            var geneReplicatorCount = System.BitConverter.ToUInt16(buffer, offset);
+            var geneReplicatorCount = BitConverter.ToUInt16(buffer, offset);
             offset += 2;
             byte subSize = buffer[offset];
             offset++;
@@ -68,10 +68,10 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
             {
                 var genereplicator = new Genereplicator
                 {
-                    WorldIdentifier = System.BitConverter.ToUInt16(buffer, offset)
+                    WorldIdentifier = BitConverter.ToUInt16(buffer, offset)
                 };
                 offset += 2;
-                genereplicator.StationIdentifier = System.BitConverter.ToUInt16(buffer, offset);
+                genereplicator.StationIdentifier = BitConverter.ToUInt16(buffer, offset);
                 offset += 2;
                 genereplicatorList.Add(genereplicator);
             }
@@ -105,7 +105,7 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
                 {
                     for (var t = 0; t < characterCount; t++)
                     {
-                        var characterIdentifier = System.BitConverter.ToInt32(buffer, offset);
+                        var characterIdentifier = BitConverter.ToInt32(buffer, offset);
                         offset += 4;
                         var character = new Character()
                         {
@@ -119,7 +119,7 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
                 characterLists.Add(characterList);
             }
             CharacterLists = characterLists.ToArray();
-            LastCommandId = System.BitConverter.ToUInt16(buffer, offset);
+            LastCommandId = BitConverter.ToUInt16(buffer, offset);
             offset += 2;
             if (buffer.Length - offset < 8)
             {
@@ -129,7 +129,7 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
             Array.Copy(buffer, offset, switches, 0, switches.Length);
             GameSwitches = switches;
             offset += switches.Length;
-            HeadModelIdentifier = System.BitConverter.ToUInt16(buffer, offset);
+            HeadModelIdentifier = BitConverter.ToUInt16(buffer, offset);
             offset += 2;
             HeadTexture = buffer[offset];
             offset++;
@@ -139,15 +139,15 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
             offset++;
             CombatRank = buffer[offset];
             offset++;
-            PrimaryAppartementIdentifier = System.BitConverter.ToInt32(buffer, offset);
+            PrimaryAppartementIdentifier = BitConverter.ToInt32(buffer, offset);
             offset += 4;
             ActionFlags = buffer[offset];
             // Bit 0 of ActionFlags is AllowTrade; the other bits are kept as read.
             AllowTrade = (ActionFlags & 0x1) != 0;
             offset++;
-            TorsoModelIdentifier = System.BitConverter.ToUInt16(buffer, offset);
+            TorsoModelIdentifier = BitConverter.ToUInt16(buffer, offset);
             offset += 2;
-            LegModelIdentifier = System.BitConverter.ToUInt16(buffer, offset);
+            LegModelIdentifier = BitConverter.ToUInt16(buffer, offset);
             offset += 2;
         }
 
@@ -164,21 +164,21 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
             var offset = 0;
             buffer = buffer.AppendByte(ActiveSlot);
             offset++;
-            buffer = buffer.AppendBytes(System.BitConverter.GetBytes(Money));
+            buffer = buffer.AppendBytes(BitConverter.GetBytes(Money));
             offset += 4;
             // GeneReplicators, CharacterLists and GameSwitches must be set before Write, since
             // each is used without a null check.
             ushort geneReplicatorCount = (ushort)GeneReplicators.Length;
-            buffer = buffer.AppendBytes(System.BitConverter.GetBytes(geneReplicatorCount));
+            buffer = buffer.AppendBytes(BitConverter.GetBytes(geneReplicatorCount));
             offset += 2;
             buffer = buffer.AppendByte(0x04);
             offset++;
             for (var i = 0; i < geneReplicatorCount; i++)
             {
                 var genereplicator = GeneReplicators[i];
-                buffer = buffer.AppendBytes(System.BitConverter.GetBytes(genereplicator.WorldIdentifier));
+                buffer = buffer.AppendBytes(BitConverter.GetBytes(genereplicator.WorldIdentifier));
                 offset += 2;
-                buffer = buffer.AppendBytes(System.BitConverter.GetBytes(genereplicator.StationIdentifier));
+                buffer = buffer.AppendBytes(BitConverter.GetBytes(genereplicator.StationIdentifier));
                 offset += 2;
             }
             byte characterListCount = (byte)CharacterLists.Length;
@@ -198,16 +198,16 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
                 for (var t = 0; t < characterList.Characters.Length; t++)
                 {
                     Character character = characterList.Characters[t];
-                    buffer = buffer.AppendBytes(System.BitConverter.GetBytes(character.CharacterIdentifier));
+                    buffer = buffer.AppendBytes(BitConverter.GetBytes(character.CharacterIdentifier));
                     offset += 4;
                 }
             }
-            buffer = buffer.AppendBytes(System.BitConverter.GetBytes(LastCommandId));
+            buffer = buffer.AppendBytes(BitConverter.GetBytes(LastCommandId));
             offset += 2;
             // GameSwitches is written at its own length, while Read expects exactly 8 bytes.
             buffer = buffer.AppendBytes(GameSwitches);
             offset += GameSwitches.Length;
-            buffer = buffer.AppendBytes(System.BitConverter.GetBytes(HeadModelIdentifier));
+            buffer = buffer.AppendBytes(BitConverter.GetBytes(HeadModelIdentifier));
             offset += 2;
             buffer = buffer.AppendByte(HeadTexture);
             offset++;
@@ -217,7 +217,7 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
             offset++;
             buffer = buffer.AppendByte(CombatRank);
             offset++;
-            buffer = buffer.AppendBytes(System.BitConverter.GetBytes(PrimaryAppartementIdentifier));
+            buffer = buffer.AppendBytes(BitConverter.GetBytes(PrimaryAppartementIdentifier));
             offset += 4;
             // AllowTrade overrides bit 0 of ActionFlags and updates the property itself: 0x06 with
             // AllowTrade true becomes 0x07, and 0x07 with false becomes 0x06.
@@ -235,9 +235,9 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
             }
             buffer = buffer.AppendByte(ActionFlags);
             offset++;
-            buffer = buffer.AppendBytes(System.BitConverter.GetBytes(TorsoModelIdentifier));
+            buffer = buffer.AppendBytes(BitConverter.GetBytes(TorsoModelIdentifier));
             offset += 2;
-            buffer = buffer.AppendBytes(System.BitConverter.GetBytes(LegModelIdentifier));
+            buffer = buffer.AppendBytes(BitConverter.GetBytes(LegModelIdentifier));
             offset += 2;
 
 

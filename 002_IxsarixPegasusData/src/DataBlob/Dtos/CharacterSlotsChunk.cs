@@ -31,7 +31,7 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
                 {
                     break;
                 }
-                ushort size = System.BitConverter.ToUInt16(buffer, offset);
+                ushort size = BitConverter.ToUInt16(buffer, offset);
                 offset += 2;
                 byte slotIdentifier = buffer[offset];
                 offset++;
@@ -91,7 +91,7 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
                 for (var i = 0; i < SlotCount; i++)
                 {
                     var slot = Slots[i];
-                    buffer = buffer.AppendBytes(System.BitConverter.GetBytes(
+                    buffer = buffer.AppendBytes(BitConverter.GetBytes(
                         (ushort)0));
                     int pos = offset;
                     offset += 2;
@@ -109,8 +109,8 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
                         offset += szCh;
                         // The stored size is the sub-chunk length plus 2, for the id and flags
                         // bytes.
-                        buffer[pos] = System.BitConverter.GetBytes((ushort)(szCh + 2))[0];
-                        buffer[pos + 1] = System.BitConverter.GetBytes((ushort)(szCh + 2))[1];
+                        buffer[pos] = BitConverter.GetBytes((ushort)(szCh + 2))[0];
+                        buffer[pos + 1] = BitConverter.GetBytes((ushort)(szCh + 2))[1];
                     }
 
                 }

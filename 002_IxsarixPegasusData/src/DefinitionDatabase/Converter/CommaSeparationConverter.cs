@@ -65,7 +65,7 @@ namespace Ixsarix.Pegasus.Data.DefinitionDatabase.Converter
 
 		public string Conflate( List<List<string>> parsedData, IIxsarixDefinitionMap definitionMap )
 		{
-			var sb = new System.Text.StringBuilder();
+			var sb = new StringBuilder();
 
 			foreach(var row in parsedData)
 			{

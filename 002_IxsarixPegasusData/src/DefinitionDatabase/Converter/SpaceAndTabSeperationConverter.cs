@@ -36,7 +36,7 @@ namespace Ixsarix.Pegasus.Data.DefinitionDatabase.Converter
 
 		public string Conflate(List<List<string>> parsedData, IIxsarixDefinitionMap definitionMap)
 		{
-			var sb = new System.Text.StringBuilder();
+			var sb = new StringBuilder();
 
 			foreach(var rawRow in parsedData)
 			{

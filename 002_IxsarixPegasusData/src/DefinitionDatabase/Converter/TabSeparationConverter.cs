@@ -82,7 +82,7 @@ namespace Ixsarix.Pegasus.Data.DefinitionDatabase.Converter
 
 		public string Conflate(List<List<string>> parsedData, Maps.IIxsarixDefinitionMap definitionMap)
 		{
-			var sb = new System.Text.StringBuilder();
+			var sb = new StringBuilder();
 
 			foreach(var row in parsedData)
 			{
