@@ -48,13 +48,13 @@ namespace Ixsarix.Pegasus.Data.Converters
             while (buffer.Length >= 3)
             {
                 byte type = buffer[0];
-                ushort lenght = (ushort)((buffer[1] | (buffer[2] << 8)));
+                ushort length = (ushort)((buffer[1] | (buffer[2] << 8)));
                 buffer = buffer.Skip(3).ToArray();
                 // A declared length beyond the remaining bytes yields shorter data than Lenght
                 // says.
-                byte[] data = buffer.Take(lenght).ToArray();
-                buffer = buffer.Skip(lenght).ToArray();
-                chunks.Add(new Chunk { Type = type, Lenght = lenght, Data = data });
+                byte[] data = buffer.Take(length).ToArray();
+                buffer = buffer.Skip(length).ToArray();
+                chunks.Add(new Chunk { Type = type, Lenght = length, Data = data });
             }
 
             return chunks;

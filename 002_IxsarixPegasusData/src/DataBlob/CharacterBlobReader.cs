@@ -210,22 +210,22 @@ namespace Ixsarix.Pegasus.Data.DataBlob
 
         public static CharacterBlob ReadChunks(byte[] data)
         {
-            var tmpData = new byte[data.Length];
-            Array.Copy(data, 0, tmpData, 0, tmpData.Length);
+            var remainingData = new byte[data.Length];
+            Array.Copy(data, 0, remainingData, 0, remainingData.Length);
 
             var characterBlob = new CharacterBlob
             {
-                Size = BitConverter.ToInt32(tmpData, 0)
+                Size = BitConverter.ToInt32(remainingData, 0)
             };
 
-            tmpData = tmpData.Skip(4).ToArray(); // Skip first 4 bytes --> length of session data
-            while (tmpData.Length >= 3)
+            remainingData = remainingData.Skip(4).ToArray(); // Skip first 4 bytes --> length of session data
+            while (remainingData.Length >= 3)
             {
-                var chunkType = tmpData[0];
-                var chunkSize = (ushort)(tmpData[1] | tmpData[2] << 8);
-                tmpData = tmpData.Skip(3).ToArray();
-                var chunkData = tmpData.Take(chunkSize).ToArray();
-                tmpData = tmpData.Skip(chunkSize).ToArray();
+                var chunkType = remainingData[0];
+                var chunkSize = (ushort)(remainingData[1] | remainingData[2] << 8);
+                remainingData = remainingData.Skip(3).ToArray();
+                var chunkData = remainingData.Take(chunkSize).ToArray();
+                remainingData = remainingData.Skip(chunkSize).ToArray();
 
                 var currentChunk = new CharacterChunk
                 {

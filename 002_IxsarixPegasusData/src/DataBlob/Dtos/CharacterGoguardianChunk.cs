@@ -92,13 +92,13 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
                     if (slot?.Item != null)
                     {
                         var subChunk = slot.Item.WriteSubChunk();
-                        ushort szCh = (ushort)subChunk.Length;
+                        ushort subChunkSize = (ushort)subChunk.Length;
                         buffer = buffer.AppendBytes(subChunk);
-                        offset += szCh;
+                        offset += subChunkSize;
                         // The stored length is the sub-chunk size plus 1 for the id byte, e.g. a
                         // 40-byte sub-chunk gives 41.
-                        buffer[pos] = System.BitConverter.GetBytes((ushort)(szCh + 1))[0];
-                        buffer[pos + 1] = System.BitConverter.GetBytes((ushort)(szCh + 1))[1];
+                        buffer[pos] = System.BitConverter.GetBytes((ushort)(subChunkSize + 1))[0];
+                        buffer[pos + 1] = System.BitConverter.GetBytes((ushort)(subChunkSize + 1))[1];
 
                     }
                 }

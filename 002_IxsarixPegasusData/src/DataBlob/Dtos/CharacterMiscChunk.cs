@@ -229,9 +229,7 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
             }
             else
             {
-                int tmpActionFlags = ActionFlags;
-                tmpActionFlags -= (ActionFlags & 1);
-                ActionFlags = (byte)tmpActionFlags;
+                ActionFlags -= (byte)(ActionFlags & 1);
             }
             buffer = buffer.AppendByte(ActionFlags);
             offset++;

@@ -104,13 +104,13 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
                         offset++;
 
                         var subChunk = slot.Item.WriteSubChunk();
-                        ushort szCh = (ushort)subChunk.Length;
+                        ushort subChunkSize = (ushort)subChunk.Length;
                         buffer = buffer.AppendBytes(subChunk);
-                        offset += szCh;
+                        offset += subChunkSize;
                         // The stored size is the sub-chunk length plus 2, for the id and flags
                         // bytes.
-                        buffer[pos] = BitConverter.GetBytes((ushort)(szCh + 2))[0];
-                        buffer[pos + 1] = BitConverter.GetBytes((ushort)(szCh + 2))[1];
+                        buffer[pos] = BitConverter.GetBytes((ushort)(subChunkSize + 2))[0];
+                        buffer[pos + 1] = BitConverter.GetBytes((ushort)(subChunkSize + 2))[1];
                     }
 
                 }

@@ -109,9 +109,9 @@ namespace Ixsarix.Pegasus.Data.DefinitionDatabase.Converter
 					line += row[0] + " ";
 					line += row[2] + " ";
 					var extras = new List<string>();
-					for (int i1 = 3; i1 < row.Count; i1++)
+					for (int extraIndex = 3; extraIndex < row.Count; extraIndex++)
 					{
-						var rowExtraData = row[i1];
+						var rowExtraData = row[extraIndex];
 						extras.Add(rowExtraData);
 					}
 					line += string.Join(", ", extras) + definitionMap.RowTerminator;
