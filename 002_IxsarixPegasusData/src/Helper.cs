@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using Ixsarix.Pegasus.Data.DataBlob;
 
 namespace Ixsarix.Pegasus.Data
 {
@@ -190,14 +191,14 @@ namespace Ixsarix.Pegasus.Data
         {
             // Start experience for a level is 400 + 400 * level * 1.18^(level/2); level 0 gives
             // 400, and level 2 gives 400 + 800 * 1.18 = 1344.
-            return (int)(400.0f + 400 * level * (float)Math.Pow(1.18f, level / 2.0f));
+            return (int)(BlobConstants.CHARSYS_EXPLEVELBASE + BlobConstants.CHARSYS_EXPLEVELSCALE * level * (float)Math.Pow(BlobConstants.CHARSYS_EXPLEVELINC, level / 2.0f));
         }
 
         public static int GetLevelMaxExperience(int level)
         {
             // Same formula evaluated at level + 1, so a level's maximum equals the next level's
             // start.
-            return (int)(400.0f + 400 * (level + 1) * (float)Math.Pow(1.18f, (level + 1) / 2.0f));
+            return (int)(BlobConstants.CHARSYS_EXPLEVELBASE + BlobConstants.CHARSYS_EXPLEVELSCALE * (level + 1) * (float)Math.Pow(BlobConstants.CHARSYS_EXPLEVELINC, (level + 1) / 2.0f));
         }
 
         public static int GetLevelTotalExperience(int level)

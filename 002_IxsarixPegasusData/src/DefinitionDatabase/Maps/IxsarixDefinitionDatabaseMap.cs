@@ -3,9 +3,9 @@ using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
-using global::System.Linq.Expressions;
-using global::System.Reflection;
-using global::System.Threading.Tasks;
+using System.Linq.Expressions;
+using System.Reflection;
+using System.Threading.Tasks;
 using Ixsarix.Pegasus.Data.DefinitionDatabase.Converter;
 using Ixsarix.Pegasus.Data.DefinitionDatabase.DefinitionDtos;
 using uneX.Hurricane.Extensions;
@@ -170,8 +170,8 @@ namespace Ixsarix.Pegasus.Data.DefinitionDatabase.Maps
             switch (body.NodeType)
             {
                 case ExpressionType.MemberAccess:
-                    var propInfo = body as MemberExpression;
-                    return propInfo?.Member as PropertyInfo;
+                    var memberExpression = body as MemberExpression;
+                    return memberExpression?.Member as PropertyInfo;
                 default:
                     throw new InvalidOperationException();
             }
@@ -194,14 +194,14 @@ namespace Ixsarix.Pegasus.Data.DefinitionDatabase.Maps
             var dataObjectList = new List<TDataObject>();
             if (!UseMultiCoreSupport)
             {
-                List<string> lookForComments = new List<string>();
+                List<string> pendingComments = new List<string>();
                 for (int rowIndex = 0; rowIndex < parsedData.Count; rowIndex++)
                 {
                     List<string> row = parsedData[rowIndex];
 
                     if (row.Count == 2 && row[0] == "comment")
                     {
-                        lookForComments.Add(row[1]);
+                        pendingComments.Add(row[1]);
                         continue;
                     }
                     
@@ -210,18 +210,18 @@ namespace Ixsarix.Pegasus.Data.DefinitionDatabase.Maps
                     // exists yet.
                     ProcessRow(row, dataObjectList);
                     
-                    if (lookForComments.Count > 0)
+                    if (pendingComments.Count > 0)
                     {
                         var lastEntry = dataObjectList.LastOrDefault();
                         if (lastEntry != null)
                         {
-                            lastEntry.Comments = new List<string>(lookForComments);
+                            lastEntry.Comments = new List<string>(pendingComments);
                         }
                     }
 
                     // Cleared after every non-comment row, so a comment run never spans two data
                     // rows.
-                    lookForComments.Clear();
+                    pendingComments.Clear();
                 }
                
             }
@@ -413,9 +413,9 @@ namespace Ixsarix.Pegasus.Data.DefinitionDatabase.Maps
                 
                 // Strings are used as they are; other types go through TryParseTo with invariant
                 // culture. Any failure leaves the property at its previous value.
-                object guardValue = (mapping.PropertyType == typeof(string)) ? column : column.TryParseTo(mapping.PropertyType, CultureInfo.InvariantCulture);
+                object parsedValue = (mapping.PropertyType == typeof(string)) ? column : column.TryParseTo(mapping.PropertyType, CultureInfo.InvariantCulture);
 
-                dataObject.GetType().GetProperty(mapping.PropertyName).SetValue(dataObject, guardValue, null);
+                dataObject.GetType().GetProperty(mapping.PropertyName).SetValue(dataObject, parsedValue, null);
             }
             catch
             {
