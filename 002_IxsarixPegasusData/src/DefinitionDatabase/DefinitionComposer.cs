@@ -272,10 +272,10 @@ public class DefinitionComposer : IDefinitionComposer
             return null;
 
         PropertyInfo?                      propInfo             = type.GetProperty(propertyName);
-        object[]?                          dataObject             = propInfo!.GetCustomAttributes(true);
+        object[]?                          customAttributes     = propInfo!.GetCustomAttributes(true);
         dynamic?                           value                = propInfo.GetValue(currentElement);
 
-        foreach (object? attributeObject in dataObject!)
+        foreach (object? attributeObject in customAttributes!)
         {
             if (attributeObject is not DefinitionIsTypeOfAttribute attribute)
                 continue;
@@ -412,10 +412,9 @@ public class DefinitionComposer : IDefinitionComposer
         if (dataObject == null)
             return null;
 
-        IxsarixDefinitionBase?         currentElement  = dataObject;
         PropertyInfo? propInfo = dataObject.GetType().GetProperty(propertyName);
         object[]? customAttributes = propInfo!.GetCustomAttributes(true);
-        dynamic? value = propInfo.GetValue(currentElement);
+        dynamic? value = propInfo.GetValue(dataObject);
 
         foreach (object? attribute in customAttributes!)
         {
