@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Ixsarix.Pegasus.Data.Constants;
 using Ixsarix.Pegasus.Data.DataBlob;
 using Ixsarix.Pegasus.Data.DefinitionDatabase;
 using Ixsarix.Pegasus.Data.DefinitionDatabase.DefinitionDtos;
@@ -142,11 +143,11 @@ namespace Ixsarix.Pegasus.Data.Services
             // Actual points are what the sub-skill levels cost plus the points not yet spent.
             // Skill ids 1..5 are taken as STR, DEX, CON, INT, PSI in that order;
             // CollectSkillPoints throws if one is missing.
-            int strActual = CollectSkillPoints(_skillDefinitions.FirstOrDefault(x => x.Identifier == 1), blob) + blob.Skills.StrenghtTrainingPoints;
-            int conActual = CollectSkillPoints(_skillDefinitions.FirstOrDefault(x => x.Identifier == 3), blob) + blob.Skills.ConstitutionTrainingPoints;
-            int dexActual = CollectSkillPoints(_skillDefinitions.FirstOrDefault(x => x.Identifier == 2), blob) + blob.Skills.DexterityTrainingPoints;
-            int intActual = CollectSkillPoints(_skillDefinitions.FirstOrDefault(x => x.Identifier == 4), blob) + blob.Skills.IntelligenceTrainingPoints;
-            int psiActual = CollectSkillPoints(_skillDefinitions.FirstOrDefault(x => x.Identifier == 5), blob) + blob.Skills.PsiTrainingPoints;
+            int strActual = CollectSkillPoints(_skillDefinitions.FirstOrDefault(x => x.Identifier == SKillConstants.STRENGTH), blob) + blob.Skills.StrenghtTrainingPoints;
+            int conActual = CollectSkillPoints(_skillDefinitions.FirstOrDefault(x => x.Identifier == SKillConstants.CONSTITUTION), blob) + blob.Skills.ConstitutionTrainingPoints;
+            int dexActual = CollectSkillPoints(_skillDefinitions.FirstOrDefault(x => x.Identifier == SKillConstants.DEXTERITY), blob) + blob.Skills.DexterityTrainingPoints;
+            int intActual = CollectSkillPoints(_skillDefinitions.FirstOrDefault(x => x.Identifier == SKillConstants.INTELLIGENCE), blob) + blob.Skills.IntelligenceTrainingPoints;
+            int psiActual = CollectSkillPoints(_skillDefinitions.FirstOrDefault(x => x.Identifier == SKillConstants.PSYCHICPOWER), blob) + blob.Skills.PsiTrainingPoints;
 
             // All mismatches are gathered first so a single exception reports every problem at
             // once.
@@ -156,70 +157,70 @@ namespace Ixsarix.Pegasus.Data.Services
             {
                 exceptionString += $"STR level is {blob.Skills.StrenghtLevel} but the maxmimum is {strengthMaxByKind}{Environment.NewLine}";
                 exceptionString += $"\t* Retained: {blob.Skills.StrenghtTrainingPoints} {Environment.NewLine}";
-                exceptionString += ListSubSkills(_skillDefinitions.FirstOrDefault(x => x.Identifier == 1), blob);
+                exceptionString += ListSubSkills(_skillDefinitions.FirstOrDefault(x => x.Identifier == SKillConstants.STRENGTH), blob);
             }
 
             if (intelligenceMaxByKind < blob.Skills.IntelligenceLevel)
             {
                 exceptionString += $"INT level is {blob.Skills.IntelligenceLevel} but the maxmimum is {intelligenceMaxByKind}{Environment.NewLine}";
                 exceptionString += $"\t* Retained: {blob.Skills.IntelligenceTrainingPoints} {Environment.NewLine}";
-                exceptionString += ListSubSkills(_skillDefinitions.FirstOrDefault(x => x.Identifier == 4), blob);
+                exceptionString += ListSubSkills(_skillDefinitions.FirstOrDefault(x => x.Identifier == SKillConstants.INTELLIGENCE), blob);
             }
 
             if (dexterityMaxByKind < blob.Skills.DexterityLevel)
             {
                 exceptionString += $"DEX level is {blob.Skills.DexterityLevel} but the maxmimum is {dexterityMaxByKind}{Environment.NewLine}";
                 exceptionString += $"\t* Retained: {blob.Skills.DexterityTrainingPoints} {Environment.NewLine}";
-                exceptionString += ListSubSkills(_skillDefinitions.FirstOrDefault(x => x.Identifier == 2), blob);
+                exceptionString += ListSubSkills(_skillDefinitions.FirstOrDefault(x => x.Identifier == SKillConstants.DEXTERITY), blob);
             }
 
             if (constitutionMaxByKind < blob.Skills.ConstitutionLevel)
             {
                 exceptionString += $"CON level is {blob.Skills.ConstitutionLevel} but the maxmimum is {constitutionMaxByKind}{Environment.NewLine}";
                 exceptionString += $"\t* Retained: {blob.Skills.ConstitutionTrainingPoints} {Environment.NewLine}";
-                exceptionString += ListSubSkills(_skillDefinitions.FirstOrDefault(x => x.Identifier == 3), blob);
+                exceptionString += ListSubSkills(_skillDefinitions.FirstOrDefault(x => x.Identifier == SKillConstants.CONSTITUTION), blob);
             }
 
             if (psiMaxByKind < blob.Skills.PsiLevel)
             {
                 exceptionString += $"PSI level is {blob.Skills.PsiLevel} but the maxmimum is {psiMaxByKind}{Environment.NewLine}";
                 exceptionString += $"\t* Retained: {blob.Skills.PsiTrainingPoints} {Environment.NewLine}";
-                exceptionString += ListSubSkills(_skillDefinitions.FirstOrDefault(x => x.Identifier == 5), blob);
+                exceptionString += ListSubSkills(_skillDefinitions.FirstOrDefault(x => x.Identifier == SKillConstants.PSYCHICPOWER), blob);
             }
 
             if (strActual != strTotal)
             {
                 exceptionString += $"STR is {strActual} but should be {strTotal}{Environment.NewLine}";
                 exceptionString += $"\t* Retained: {blob.Skills.StrenghtTrainingPoints} {Environment.NewLine}";
-                exceptionString += ListSubSkills(_skillDefinitions.FirstOrDefault(x => x.Identifier == 1), blob);
+                exceptionString += ListSubSkills(_skillDefinitions.FirstOrDefault(x => x.Identifier == SKillConstants.STRENGTH), blob);
             }
 
             if (conActual != conTotal)
             {
                 exceptionString += $"CON is {conActual} but should be {conTotal}{Environment.NewLine}";
                 exceptionString += $"\t* Retained: {blob.Skills.ConstitutionTrainingPoints} {Environment.NewLine}";
-                exceptionString += ListSubSkills(_skillDefinitions.FirstOrDefault(x => x.Identifier == 3), blob);
+                exceptionString += ListSubSkills(_skillDefinitions.FirstOrDefault(x => x.Identifier == SKillConstants.CONSTITUTION), blob);
             }
 
             if (dexActual != dexTotal)
             {
                 exceptionString += $"DEX is {dexActual} but should be {dexTotal}{Environment.NewLine}";
                 exceptionString += $"\t* Retained: {blob.Skills.DexterityTrainingPoints} {Environment.NewLine}";
-                exceptionString += ListSubSkills(_skillDefinitions.FirstOrDefault(x => x.Identifier == 2), blob);
+                exceptionString += ListSubSkills(_skillDefinitions.FirstOrDefault(x => x.Identifier == SKillConstants.DEXTERITY), blob);
             }
 
             if (intActual != intTotal)
             {
                 exceptionString += $"INT is {intActual} but should be {intTotal}{Environment.NewLine}";
                 exceptionString += $"\t* Retained: {blob.Skills.IntelligenceTrainingPoints} {Environment.NewLine}";
-                exceptionString += ListSubSkills(_skillDefinitions.FirstOrDefault(x => x.Identifier == 4), blob);
+                exceptionString += ListSubSkills(_skillDefinitions.FirstOrDefault(x => x.Identifier == SKillConstants.INTELLIGENCE), blob);
             }
 
             if (psiActual != psiTotal)
             {
                 exceptionString += $"PSI is {psiActual} but should be {psiTotal}{Environment.NewLine}";
                 exceptionString += $"\t* Retained: {blob.Skills.PsiTrainingPoints} {Environment.NewLine}";
-                exceptionString += ListSubSkills(_skillDefinitions.FirstOrDefault(x => x.Identifier == 5), blob);
+                exceptionString += ListSubSkills(_skillDefinitions.FirstOrDefault(x => x.Identifier == SKillConstants.PSYCHICPOWER), blob);
             }
 
             if(!string.IsNullOrWhiteSpace(exceptionString))
@@ -230,13 +231,13 @@ namespace Ixsarix.Pegasus.Data.Services
         /// Builds report lines for each sub-skill of the given skill that has a level above zero;
         /// sub-skills without a definition are listed by their numeric id.
         /// </summary>
-        private string ListSubSkills(Skill firstOrDefault, CharacterBlobInformation blob)
+        private string ListSubSkills(Skill skill, CharacterBlobInformation blob)
         {
             string itemName = string.Empty;
             for (int i = 1; i < 17; i++)
             {
                 var propertyName = $"SubSkillId{i:00}";
-                var subSkillValue = (int)firstOrDefault.GetType().GetProperty(propertyName).GetValue(firstOrDefault);
+                var subSkillValue = (int)skill.GetType().GetProperty(propertyName).GetValue(skill);
 
                 // Zero marks an empty sub-skill slot.
                 if (subSkillValue == 0)
@@ -268,13 +269,13 @@ namespace Ixsarix.Pegasus.Data.Services
         /// Sums the point cost of every level of the skill's sub-skills; the skill must not be
         /// null.
         /// </summary>
-        private int CollectSkillPoints(Skill firstOrDefault, CharacterBlobInformation blob)
+        private int CollectSkillPoints(Skill skill, CharacterBlobInformation blob)
         {
             int collected = 0;
             for (int i = 1; i < 17; i++)
             {
                 var propertyName = $"SubSkillId{i:00}";
-                var subSkillValue = (int)firstOrDefault.GetType().GetProperty(propertyName).GetValue(firstOrDefault);
+                var subSkillValue = (int)skill.GetType().GetProperty(propertyName).GetValue(skill);
 
                 if (subSkillValue == 0)
                     continue;

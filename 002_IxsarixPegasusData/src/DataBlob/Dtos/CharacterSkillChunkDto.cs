@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using Ixsarix.Pegasus.Data.Constants;
 using uneX.Hurricane.Extensions;
 
 namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
@@ -108,31 +109,31 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
                 Skills = skillList.ToArray();
                 return;
             }
-            StrenghtLevel = skillList[1].Level;
-            StrenghtMaxLevel = skillList[1].MaxLevel;
-            StrenghtTrainingPoints = skillList[1].TrainingPoints;
-            StrenghtExperience = skillList[1].Experience;
-            StrenghtExperienceGrow = skillList[1].ExperienceGrow;
-            DexterityLevel = skillList[2].Level;
-            DexterityMaxLevel = skillList[2].MaxLevel;
-            DexterityTrainingPoints = skillList[2].TrainingPoints;
-            DexterityExperience = skillList[2].Experience;
-            DexterityExperienceGrow = skillList[2].ExperienceGrow;
-            ConstitutionLevel = skillList[3].Level;
-            ConstitutionMaxLevel = skillList[3].MaxLevel;
-            ConstitutionTrainingPoints = skillList[3].TrainingPoints;
-            ConstitutionExperience = skillList[3].Experience;
-            ConstitutionExperienceGrow = skillList[3].ExperienceGrow;
-            IntelligenceLevel = skillList[4].Level;
-            IntelligenceMaxLevel = skillList[4].MaxLevel;
-            IntelligenceTrainingPoints = skillList[4].TrainingPoints;
-            IntelligenceExperience = skillList[4].Experience;
-            IntelligenceExperienceGrow = skillList[4].ExperienceGrow;
-            PsiLevel = skillList[5].Level;
-            PsiMaxLevel = skillList[5].MaxLevel;
-            PsiTrainingPoints = skillList[5].TrainingPoints;
-            PsiExperience = skillList[5].Experience;
-            PsiExperienceGrow = skillList[5].ExperienceGrow;
+            StrenghtLevel = skillList[SKillConstants.STRENGTH].Level;
+            StrenghtMaxLevel = skillList[SKillConstants.STRENGTH].MaxLevel;
+            StrenghtTrainingPoints = skillList[SKillConstants.STRENGTH].TrainingPoints;
+            StrenghtExperience = skillList[SKillConstants.STRENGTH].Experience;
+            StrenghtExperienceGrow = skillList[SKillConstants.STRENGTH].ExperienceGrow;
+            DexterityLevel = skillList[SKillConstants.DEXTERITY].Level;
+            DexterityMaxLevel = skillList[SKillConstants.DEXTERITY].MaxLevel;
+            DexterityTrainingPoints = skillList[SKillConstants.DEXTERITY].TrainingPoints;
+            DexterityExperience = skillList[SKillConstants.DEXTERITY].Experience;
+            DexterityExperienceGrow = skillList[SKillConstants.DEXTERITY].ExperienceGrow;
+            ConstitutionLevel = skillList[SKillConstants.CONSTITUTION].Level;
+            ConstitutionMaxLevel = skillList[SKillConstants.CONSTITUTION].MaxLevel;
+            ConstitutionTrainingPoints = skillList[SKillConstants.CONSTITUTION].TrainingPoints;
+            ConstitutionExperience = skillList[SKillConstants.CONSTITUTION].Experience;
+            ConstitutionExperienceGrow = skillList[SKillConstants.CONSTITUTION].ExperienceGrow;
+            IntelligenceLevel = skillList[SKillConstants.INTELLIGENCE].Level;
+            IntelligenceMaxLevel = skillList[SKillConstants.INTELLIGENCE].MaxLevel;
+            IntelligenceTrainingPoints = skillList[SKillConstants.INTELLIGENCE].TrainingPoints;
+            IntelligenceExperience = skillList[SKillConstants.INTELLIGENCE].Experience;
+            IntelligenceExperienceGrow = skillList[SKillConstants.INTELLIGENCE].ExperienceGrow;
+            PsiLevel = skillList[SKillConstants.PSYCHICPOWER].Level;
+            PsiMaxLevel = skillList[SKillConstants.PSYCHICPOWER].MaxLevel;
+            PsiTrainingPoints = skillList[SKillConstants.PSYCHICPOWER].TrainingPoints;
+            PsiExperience = skillList[SKillConstants.PSYCHICPOWER].Experience;
+            PsiExperienceGrow = skillList[SKillConstants.PSYCHICPOWER].ExperienceGrow;
             // Write reads only Skills, so changes made to the named attribute properties are not
             // stored.
             Skills = skillList.ToArray();
