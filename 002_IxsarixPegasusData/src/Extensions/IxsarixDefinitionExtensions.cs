@@ -19,15 +19,15 @@ namespace Ixsarix.Pegasus.Data.Extensions
                 return 0;
             }
 
-            var enumerable = definitionDtos as T[] ?? definitionDtos.ToArray();
-            if (!enumerable.Any()) return 1;
+            var definitions = definitionDtos as T[] ?? definitionDtos.ToArray();
+            if (!definitions.Any()) return 1;
 
-            var nextId = enumerable.OrderBy(x => x.Identifier).LastOrDefault().Identifier;
+            var nextId = definitions.OrderBy(x => x.Identifier).LastOrDefault().Identifier;
             nextId ++;
 
             // The recursive branch can only run when the incremented id is already present, which
             // the highest-id step rules out for non-overflowing ids.
-            return enumerable.Any(x => x.Identifier == nextId) ? enumerable.FindLastFreeId() : nextId;
+            return definitions.Any(x => x.Identifier == nextId) ? definitions.FindLastFreeId() : nextId;
         }
 
         public static int FindFreeId(this IEnumerable<IIxsarixDefinition> definitionDtos)
@@ -45,17 +45,17 @@ namespace Ixsarix.Pegasus.Data.Extensions
 
         public static T Clone<T>(this T sourceDefinition, IEnumerable<T> definitionDtos) where T : IIxsarixDefinition
         {
-            var copiedGeneric = definitionDtos.Create();
+            var clone = definitionDtos.Create();
             // The new id is kept aside because copying every property from the source would
             // overwrite it.
-            var originalId = copiedGeneric.Identifier;
+            var originalId = clone.Identifier;
             
-            sourceDefinition.CopyPropertiesTo(copiedGeneric);
+            sourceDefinition.CopyPropertiesTo(clone);
 
             // Restoring the id keeps the clone from sharing the source's identifier.
-            copiedGeneric.Identifier = originalId;
+            clone.Identifier = originalId;
 
-            return copiedGeneric;
+            return clone;
         }
 
         /// <summary>
@@ -64,12 +64,12 @@ namespace Ixsarix.Pegasus.Data.Extensions
         /// </summary>
         public static T Create<T>(this IEnumerable<T> definitionDtos) where T : IIxsarixDefinition
         {
-            var generic = Activator.CreateInstance<T>();
+            var newDefinition = Activator.CreateInstance<T>();
 
-            generic.Identifier = definitionDtos.FindLastFreeId();
-            generic.IsActive = true;
+            newDefinition.Identifier = definitionDtos.FindLastFreeId();
+            newDefinition.IsActive = true;
 
-            return generic;
+            return newDefinition;
         }
     }
 }
