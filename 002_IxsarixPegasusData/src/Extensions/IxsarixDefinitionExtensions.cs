@@ -48,12 +48,12 @@ namespace Ixsarix.Pegasus.Data.Extensions
             var clone = definitionDtos.Create();
             // The new id is kept aside because copying every property from the source would
             // overwrite it.
-            var originalId = clone.Identifier;
+            var newId = clone.Identifier;
             
             sourceDefinition.CopyPropertiesTo(clone);
 
             // Restoring the id keeps the clone from sharing the source's identifier.
-            clone.Identifier = originalId;
+            clone.Identifier = newId;
 
             return clone;
         }
