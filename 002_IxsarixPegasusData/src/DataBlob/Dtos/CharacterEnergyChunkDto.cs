@@ -53,14 +53,14 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
 
             readBytes += 2;
 
-            Health = energies[0].Value;
-            MaxHealth = energies[0].Max;
-            PsiPower = energies[1].Value;
-            MaxPsiPower = energies[1].Max;
-            Stamina = energies[2].Value;
-            MaxStamina = energies[2].Max;
-            Oxygen = energies[3].Value;
-            MaxOxygen = energies[3].Max;
+            Health = energies[BlobConstants.ENERGY_HEALTH].Value;
+            MaxHealth = energies[BlobConstants.ENERGY_HEALTH].Max;
+            PsiPower = energies[BlobConstants.ENERGY_PSI].Value;
+            MaxPsiPower = energies[BlobConstants.ENERGY_PSI].Max;
+            Stamina = energies[BlobConstants.ENERGY_STAMINA].Value;
+            MaxStamina = energies[BlobConstants.ENERGY_STAMINA].Max;
+            Oxygen = energies[BlobConstants.ENERGY_OXYGEN].Value;
+            MaxOxygen = energies[BlobConstants.ENERGY_OXYGEN].Max;
 
             var values = new List<ushort>();
             for (int i = 0; i < 3; i++)
@@ -90,7 +90,7 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
             };
             var writeBytes = 0;
 
-            data = data.AppendByte(4);
+            data = data.AppendByte(BlobConstants.FCS_MAXENERGYS);
             writeBytes++;
             data = data.AppendByte(4);
             writeBytes++;

@@ -84,7 +84,7 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
             for (var i = 0; i < characterListCount; i++)
             {
                 // At most 4 lists are read, and the data of any further lists is not consumed.
-                if (i >= 4)
+                if (i >= BlobConstants.NUMCHARACTERLISTS)
                 {
                     break;
                 }
@@ -143,7 +143,7 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
             offset += 4;
             ActionFlags = buffer[offset];
             // Bit 0 of ActionFlags is AllowTrade; the other bits are kept as read.
-            AllowTrade = (ActionFlags & 0x1) != 0;
+            AllowTrade = (ActionFlags & BlobConstants.MISCFLAGS_MASK_ALLOWTRADE) != 0;
             offset++;
             TorsoModelIdentifier = BitConverter.ToUInt16(buffer, offset);
             offset += 2;
@@ -188,7 +188,7 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
             offset++;
             for (var i = 0; i < CharacterLists.Length; i++)
             {
-                if (i >= 4)
+                if (i >= BlobConstants.NUMCHARACTERLISTS)
                 {
                     break;
                 }
@@ -222,14 +222,14 @@ namespace Ixsarix.Pegasus.Data.DataBlob.Dtos
             // AllowTrade overrides bit 0 of ActionFlags and updates the property itself: 0x06 with
             // AllowTrade true becomes 0x07, and 0x07 with false becomes 0x06.
             if(AllowTrade){
-                if ((ActionFlags & 1) <= 0)
+                if ((ActionFlags & BlobConstants.MISCFLAGS_MASK_ALLOWTRADE) <= 0)
                 {
-                    ActionFlags += 1;
+                    ActionFlags += BlobConstants.MISCFLAGS_MASK_ALLOWTRADE;
                 }
             }
             else
             {
-                ActionFlags -= (byte)(ActionFlags & 1);
+                ActionFlags -= (byte)(ActionFlags & BlobConstants.MISCFLAGS_MASK_ALLOWTRADE);
             }
             buffer = buffer.AppendByte(ActionFlags);
             offset++;
