@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using Ixsarix.Pegasus.Data.DataBlob;
+using Ixsarix.Pegasus.Data.Enums;
 
 namespace Ixsarix.Pegasus.Data
 {
@@ -15,47 +16,47 @@ namespace Ixsarix.Pegasus.Data
         {
             switch (identifier)
             {
-                case 0:
+                case (int)FactionEnum.Soullight:
                     return "SoulLight";
-                case 1:
+                case (int)FactionEnum.CityAdministration:
                     return "CityAdmin";
-                case 2:
+                case (int)FactionEnum.DiamondRealEstate:
                     return "Diamond Real Estate";
-                case 3:
+                case (int)FactionEnum.NExT:
                     return "N.E.X.T.";
-                case 4:
+                case (int)FactionEnum.TangentTechnologies:
                     return "Tangent Technologies";
-                case 5:
+                case (int)FactionEnum.BioTechSystems:
                     return "BioTech";
-                case 6:
+                case (int)FactionEnum.ProtoPharm:
                     return "ProtoPharm";
-                case 7:
+                case (int)FactionEnum.TraderUnion:
                     return "Trader Union";
-                case 8:
+                case (int)FactionEnum.TsunamiSyndicate:
                     return "Tsunami Syndicate";
-                case 9:
+                case (int)FactionEnum.BlackDragon:
                     return "Black Dragon";
-                case 10:
+                case (int)FactionEnum.BrotherhoodOfCrahn:
                     return "The Crahn Sect";
-                case 11:
+                case (int)FactionEnum.CityMercs:
                     return "The City Mercs";
-                case 12:
+                case (int)FactionEnum.DomeOfYork:
                     return "Dome of York";
-                case 13:
+                case (int)FactionEnum.AnarchyBreed:
                     return "Anarchy Breed";
-                case 14:
+                case (int)FactionEnum.FallenAngels:
                     return "The Fallen Angels";
-                case 15:
+                case (int)FactionEnum.TwilightGuardian:
                     return "Twilight Guardian";
-                case 16:
+                case (int)FactionEnum.RegantsLegacy:
                     return "Regant's Legacy";
-                case 17:
+                case (int)FactionEnum.RegantsMutants:
                     return "Regant's Mutants";
-                case 18:
+                case (int)FactionEnum.Insects:
                     return "Insects";
-                case 19:
+                case (int)FactionEnum.Monster:
                     return "Monster";
-                case 20:
+                case (int)FactionEnum.LowSL:
                     return "LowSL";
             }
             // Ids outside 0..20, including negatives, fall through to an empty string rather than
